@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class AttendanceTitle : MonoBehaviour
+{
+  SysFontText TitleTEXT;
+
+  void Awake()
+  {
+  }
+}

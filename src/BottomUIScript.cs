@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class BottomUIScript : MonoBehaviour
+{
+  void Awake()
+  {
+  }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+using System.Collections;
+
+public class BoxGameTime : MonoBehaviour
+{
+  public tk2dSprite[] Timer;
+  public int Count = 30;
+
+  void OnEnable()
+  {
+    Timer[0].spriteId = Timer[0].GetSpriteIdByName("match-clock-" + Count % 10);
+    Timer[1].spriteId = Timer[1].GetSpriteIdByName("match-clock-" + Count / 10);
+  }
+
+  public IEnumerator CountDown()
+  {
+    while (Count >= 0)
+    {
+      Timer[0].spriteId = Timer[0].GetSpriteIdByName("match-clock-" + Count % 10);
+      Timer[1].spriteId = Timer[1].GetSpriteIdByName("match-clock-" + Count / 10);
+      Count--;
+      yield return new WaitForSeconds(1f);
+    }
+  }
+}

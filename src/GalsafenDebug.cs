@@ -1,0 +1,9 @@
+class GalsafenDebug {
+
+	public GalsafenDebug() {
+
+	}
+	
+	public static void Log(object sStr) {
+	}
+}

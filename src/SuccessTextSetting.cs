@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class SuccessTextSetting : MonoBehaviour
+{
+	public GameObject StarBoard;
+
+	void OnEnable(){
+
+	}
+}
