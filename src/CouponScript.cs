@@ -304,8 +304,8 @@ public class CouponScript : MonoBehaviour
 
         if (BraroRa.Utils.ReadWebString("coupon.galsafen",
                                          data,
-                                         out resonseText,
-                                         out errMsg,
+                                         ref resonseText,
+                                         ref errMsg,
                                          /* bSecureMode = */true,
                                          2,
                                          /* timeout = */5000) == false)

@@ -41,7 +41,7 @@ public class CurrentITEM : MonoSingleton<CurrentITEM>
 		for (int i = 0; i < this.m_CurrentItemText.Length; i++)
 		{
 			this.m_CurrentItemCount[i] = PlayerPrefs.GetInt("ITEM" + i, 0);
-			if (MonoSingleton<LevelManager>.inst.eRankMode == LevelManager.RunMode.NORMAL)
+			if (MonoSingleton<LevelManager>.inst.eRankMode == RankMode.eNone)
 			{
 				if (this.m_CurrentItemCount[i] <= 0)
 				{
@@ -120,7 +120,7 @@ public class CurrentITEM : MonoSingleton<CurrentITEM>
 		{
 			this.m_CurrentItemCount[i] = PlayerPrefs.GetInt("ITEM" + i, 0);
 			this.m_CurrentItemText[i].SetText(string.Empty + this.m_CurrentItemCount[i]);
-			if (MonoSingleton<LevelManager>.inst.eRankMode == LevelManager.RunMode.NORMAL)
+			if (MonoSingleton<LevelManager>.inst.eRankMode == RankMode.eNone)
 			{
 				if (this.m_CurrentItemCount[i] <= 0)
 				{
@@ -180,7 +180,7 @@ public class CurrentITEM : MonoSingleton<CurrentITEM>
 			}
 			MonoSingleton<GameManager1>.inst.Gauge.ItemTouch();
 		}
-		if (MonoSingleton<LevelManager>.inst.eRankMode != LevelManager.RunMode.NORMAL)
+		if (MonoSingleton<LevelManager>.inst.eRankMode != RankMode.eNone)
 		{
 			int num = int.Parse(Item.name);
 			if (this.iUsedItemList[num] == 1)
@@ -204,14 +204,14 @@ public class CurrentITEM : MonoSingleton<CurrentITEM>
 		{
 			this.ItemNumber = int.Parse(Item.name);
 		}
-		if (MonoSingleton<LevelManager>.inst.eRankMode != LevelManager.RunMode.NORMAL && !MonoSingleton<GameManager1>.inst.RankGameStart)
+		if (MonoSingleton<LevelManager>.inst.eRankMode != RankMode.eNone && !MonoSingleton<GameManager1>.inst.RankGameStart)
 		{
 			MonoSingleton<DataSave>.inst.ShopBoard.GetComponent<ShopScript>().OpenItemShopWithCategory(this.ItemNumber);
 			return;
 		}
 		if (this.m_CurrentItemCount[this.ItemNumber] <= 0)
 		{
-			if (MonoSingleton<LevelManager>.inst.eRankMode == LevelManager.RunMode.NORMAL)
+			if (MonoSingleton<LevelManager>.inst.eRankMode == RankMode.eNone)
 			{
 				MonoSingleton<DataSave>.inst.ShopBoard.GetComponent<ShopScript>().OpenItemShopWithCategory(this.ItemNumber);
 			}
@@ -257,7 +257,7 @@ public class CurrentITEM : MonoSingleton<CurrentITEM>
 
 	public void EventOff(bool bUsed = true)
 	{
-		if (bUsed && MonoSingleton<LevelManager>.inst.eRankMode != LevelManager.RunMode.NORMAL)
+		if (bUsed && MonoSingleton<LevelManager>.inst.eRankMode != RankMode.eNone)
 		{
 			GalsafenDebug.Log(string.Format("Set Item Used {0}", this.ItemNumber));
 			this.iUsedItemList[this.ItemNumber] = 1;

@@ -50,8 +50,8 @@ public class DailyRubyScript : MonoBehaviour
         string resonseText = string.Empty;
         bool res = BraroRa.Utils.ReadWebString("time.galsafen",
                                                 string.Empty,
-                                                out resonseText,
-                                                out rErrMsg,
+                                                ref resonseText,
+                                                ref rErrMsg,
                                                 /* bSecureMode = */true,
                                                 2,
                                                 /* timeout = */5000);

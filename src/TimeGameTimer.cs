@@ -15,7 +15,7 @@ public class TimeGameTimer : MonoBehaviour {
 
 	private void Update()
 	{
-        if (MonoSingleton<LevelManager>.inst.eRankMode != LevelManager.RankMode.Time)
+        if (MonoSingleton<LevelManager>.inst.eRankMode != RankMode.eTime)
         {
             if (MonoSingleton<GameManager1>.inst.RankGameStart == false)
             {

@@ -143,8 +143,8 @@ public class TitleManager : MonoBehaviour {
                     string[] reward_info_ = output["RankingRewardExist"].ToString().Split(',');
                     if (reward_info_.Length == 2)
                     {
-                        MonoSingleton<DataSave>.inst.iRankTimeModeRewardExist_ = Convert.ToInt32(reward_info_[(int)LevelManager.RankMode.Time]);
-                        MonoSingleton<DataSave>.inst.iRankTurnModeRewardExist_ = Convert.ToInt32(reward_info_[(int)LevelManager.RankMode.Turn]);
+                        MonoSingleton<DataSave>.inst.iRankTimeModeRewardExist_ = Convert.ToInt32(reward_info_[(int)RankMode.eTime]);
+                        MonoSingleton<DataSave>.inst.iRankTurnModeRewardExist_ = Convert.ToInt32(reward_info_[(int)RankMode.eTurn]);
                     }
                 }
             }

@@ -1,0 +1,204 @@
+using UnityEngine;
+using System;
+using System.Collections.Generic;
+using BraroRa;
+using Facebook;
+
+// 페이스북 팝업: 친구 정보, 받은 요청함, 루비/열쇠 요청, 친구 수 보상
+public class FacebookScript : MonoBehaviour
+{
+	// 요청 data 에 이름 그대로 실리는 값
+	public enum RequestType { eInvite, eSend, eAskFor, eRequestKey, eResponseKey }
+	public enum ObjectType { eRuby, eKey }
+
+	public static Dictionary<string, FBFriendInfo> cFriendInfoList_ = new Dictionary<string, FBFriendInfo>();
+	public static Dictionary<string, Sprite> cPictureMap_ = new Dictionary<string, Sprite>();
+
+	public bool bGetFriendInfoComplete_ = false;
+	public bool bCheckRewardComplete_ = false;
+
+	// 씬에서 정하는 값: 친구 수 보상(친구 1, 5, 10명일 때 루비), 하루에 친구에게 받을 수 있는 루비
+	public int[] iFriendRewardRuby_ = { 1, 5, 10 };
+	public int iDailyRubyLimit_ = 10;
+
+	private static readonly int[] iFriendRewardCount_ = { 1, 5, 10 };
+
+	protected List<GameObject> cRequestList_ = new List<GameObject>();
+
+	void Awake()
+	{
+		if (!FB.IsInitialized) {
+			FB.Init(null);
+		}
+	}
+
+	// 친구 목록 (id, name, score = 클리어 레벨)
+	public void GetFriendInfos()
+	{
+		bGetFriendInfoComplete_ = false;
+		FB.API("/me/friends", HttpMethod.GET, OnFriendInfos);
+	}
+
+	void OnFriendInfos(FBResult cResult)
+	{
+		if (string.IsNullOrEmpty(cResult.Error) && !string.IsNullOrEmpty(cResult.Text)) {
+			Dictionary<string, object> cJson = Facebook.MiniJSON.Json.Deserialize(cResult.Text) as Dictionary<string, object>;
+			cFriendInfoList_.Clear();
+			foreach (object cItem in (List<object>)cJson["data"]) {
+				Dictionary<string, object> cFriend = (Dictionary<string, object>)cItem;
+				FBFriendInfo cInfo = new FBFriendInfo();
+				cInfo.sFriendID_ = cFriend["id"].ToString();
+				cInfo.sFriendName_ = cFriend["name"].ToString();
+				cInfo.iClearLevel_ = cFriend.ContainsKey("score") ? Convert.ToInt32(cFriend["score"]) : 0;
+				cFriendInfoList_[cInfo.sFriendID_] = cInfo;
+			}
+		}
+		else {
+			Debug.Log("* Facebook: friends not loaded " + cResult.Error);
+		}
+		bGetFriendInfoComplete_ = true;
+	}
+
+	// 친구 수가 1, 5, 10명을 처음 넘으면 루비 보상. 받은 요청함도 읽음
+	public void CheckFriendCount()
+	{
+		int iFriendCount = cFriendInfoList_.Count;
+		DataSave cData = MonoSingleton<DataSave>.inst;
+		for (int i = 0; i < iFriendRewardCount_.Length; ++i) {
+			if (cData.iFacebookFriendCount_ < iFriendRewardCount_[i] && iFriendRewardCount_[i] <= iFriendCount) {
+				Debug.Log("* Facebook: " + Lang.Get("FACEBOOK_REWARD_MSG" + (i + 1)));
+				MonoSingleton<RubyInfo>.inst.FastRubyChange(iFriendRewardRuby_[i], false, string.Empty, string.Empty);
+			}
+		}
+		if (cData.iFacebookFriendCount_ < iFriendCount) {
+			cData.iFacebookFriendCount_ = iFriendCount;
+			PlayerPrefs.SetInt("FBFriendCount", iFriendCount);
+		}
+
+		FB.API("/me/apprequests", HttpMethod.GET, OnRequests);
+		bCheckRewardComplete_ = true;
+	}
+
+	// 받은 요청마다 RequestTemplate 을 복제해 한 줄씩 만듦. 7일 지난 요청은 지움
+	void OnRequests(FBResult cResult)
+	{
+		if (!string.IsNullOrEmpty(cResult.Error) || string.IsNullOrEmpty(cResult.Text)) {
+			Debug.Log("* Facebook: requests not loaded " + cResult.Error);
+			return;
+		}
+		Transform cContainer = transform.Find("Requests");
+		GameObject cTemplate = transform.Find("RequestTemplate").gameObject;
+		Dictionary<string, object> cJson = Facebook.MiniJSON.Json.Deserialize(cResult.Text) as Dictionary<string, object>;
+		foreach (object cItem in (List<object>)cJson["data"]) {
+			GameObject cRow = UnityEngine.Object.Instantiate(cTemplate) as GameObject;
+			cRow.transform.parent = cContainer;
+			cRow.SetActive(true);
+			FBRequestScript cRequest = cRow.GetComponent<FBRequestScript>();
+			cRequest.Parse(gameObject, (Dictionary<string, object>)cItem);
+			cRow.name = cRequest.GetRequestKey();
+			if (cRequest.IsOutDated()) {
+				cRequest.DeleteThis();
+				continue;
+			}
+			cRequestList_.Add(cRow);
+		}
+	}
+
+	public void RemoveRequest(GameObject cRequestObject)
+	{
+		cRequestList_.Remove(cRequestObject);
+	}
+
+	// 하루에 받을 수 있는 루비 확인. bCheckOnly 가 false 면 받은 것으로 기록함
+	public bool CheckEnableToReceiveRuby(int iValue, bool bCheckOnly)
+	{
+		int iDayCode = BraroRa.Time.GetDayCode(BraroRa.Time.GetCurrentUTC());
+		int iReceived = (PlayerPrefs.GetInt("FBRubyDay", -1) == iDayCode) ? PlayerPrefs.GetInt("FBRubyCount", 0) : 0;
+		if (iReceived + iValue > iDailyRubyLimit_) {
+			return false;
+		}
+		if (!bCheckOnly) {
+			PlayerPrefs.SetInt("FBRubyDay", iDayCode);
+			PlayerPrefs.SetInt("FBRubyCount", iReceived + iValue);
+		}
+		return true;
+	}
+
+	public void OpenRubyAlertPopup()
+	{
+		EtceteraAndroid.showAlert(Lang.Get("RUBY_ALERT_TITLE"), Lang.Get("RUBY_ALERT_MSG"), Lang.Get("OK_BUTTON"));
+	}
+
+	public void CloseButtonClicked()
+	{
+		MonoSingleton<DataSave>.inst.ClickaudioPlay();
+		MonoSingleton<StoreManager>.inst.FaceBookObject.SetActive(false);
+	}
+
+	// 페이스북 버튼: 로그인 돼 있으면 팝업을 열고, 아니면 로그인함
+	public void OpenButtonClicked()
+	{
+		MonoSingleton<DataSave>.inst.ClickaudioPlay();
+		if (FB.IsLoggedIn) {
+			MonoSingleton<StoreManager>.inst.FaceBookObject.SetActive(true);
+		}
+		else {
+			FB.Login("public_profile,user_friends", OnLogin);
+		}
+	}
+
+	// 로그인 결과: 계정을 기록하고 친구를 읽은 뒤 안내 팝업을 보여줌
+	void OnLogin(FBResult cResult)
+	{
+		if (!FB.IsLoggedIn) {
+			Debug.Log("* Facebook: login failed " + cResult.Error);
+			return;
+		}
+		PlayerPrefs.SetString("FBUserID", FB.UserId);
+		GetFriendInfos();
+		transform.Find("LoginPopup").gameObject.SetActive(true);
+	}
+
+	// 로그인 안내 팝업의 확인: 닫고 페이스북 팝업을 엶
+	public void LoginPopupOkButtonClicked()
+	{
+		MonoSingleton<DataSave>.inst.ClickaudioPlay();
+		transform.Find("LoginPopup").gameObject.SetActive(false);
+		MonoSingleton<StoreManager>.inst.FaceBookObject.SetActive(true);
+	}
+
+	// 미션 보드에서: 다음에 열 스테이지의 열쇠를 친구에게 요청
+	public void RequestKeyClicked()
+	{
+		int iStage = MonoSingleton<MissionBoardManager>.inst.LockCount + 1;
+		SendRequest(RequestType.eRequestKey, ObjectType.eKey, iStage,
+			string.Format(Lang.Get("REQUEST_KEY_MSG"), iStage), string.Format(Lang.Get("REQUEST_KEY_TITLE"), iStage));
+	}
+
+	// 메뉴: 초대, 루비 요청, 루비 보내기
+	public void InviteClicked()
+	{
+		SendRequest(RequestType.eInvite, ObjectType.eRuby, 0, Lang.Get("INVITE"), Lang.Get("INVITE_MENU"));
+	}
+
+	public void RequestRubyClicked()
+	{
+		SendRequest(RequestType.eAskFor, ObjectType.eRuby, 1, Lang.Get("REQUEST_RUBY"), Lang.Get("REQUEST_MENU"));
+	}
+
+	public void SendRubyClicked()
+	{
+		SendRequest(RequestType.eSend, ObjectType.eRuby, 1, Lang.Get("SEND_RUBY"), Lang.Get("SEND_MENU"));
+	}
+
+	// 친구를 고르는 요청 (받는 사람은 페이스북이 고르게 함)
+	void SendRequest(RequestType eRequestType, ObjectType eObjectType, int iValue, string sMessage, string sTitle)
+	{
+		MonoSingleton<DataSave>.inst.ClickaudioPlay();
+		Dictionary<string, object> cRequestData = new Dictionary<string, object>();
+		cRequestData.Add("RequestType", eRequestType);
+		cRequestData.Add("ObjectType", eObjectType);
+		cRequestData.Add("Value", iValue);
+		FB.AppRequest(sMessage, null, null, null, null, Facebook.MiniJSON.Json.Serialize(cRequestData), sTitle, null);
+	}
+}

@@ -1,0 +1,2 @@
+// Stand-in for the tApps plugin: the game only imports its namespace.
+namespace tApps { }
