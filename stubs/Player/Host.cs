@@ -16,6 +16,7 @@ namespace Player
 		{
 			Engine.SceneBuilder = name => { Engine.Log("[scene] " + name); Scenes.Build(name); };
 			Engine.ArrayLength = Scenes.ArrayLength;
+			Engine.PrefabBuilder = Scenes.BuildPrefab;
 			Engine.Reset();
 			Engine.LoadScene(scene);
 			Engine.Frame();

@@ -18,6 +18,11 @@ namespace Player
 			{ "Store", new[] { "StoreManager" } },
 		};
 
+		/// <summary>The behaviours of the prefabs the game loads with Resources.Load, by prefab name.</summary>
+		static readonly Dictionary<string, string[]> Prefabs = new Dictionary<string, string[]>
+		{
+		};
+
 		/// <summary>Values a scene would have set in the inspector: "Type.field" -> value.</summary>
 		static readonly Dictionary<string, object> Values = new Dictionary<string, object>
 		{
@@ -52,7 +57,7 @@ namespace Player
 		/// <summary>Arrays whose parts the scene names by their index ("0", "1", ...), as the game reads them back.</summary>
 		static readonly string[] Indexed = { "StoreManager.Shop" };
 
-		/// <summary>Objects a scene shows from the start, by path from its root (the rest of a scene's parts start hidden).</summary>
+		/// <summary>Objects a scene or prefab shows from the start, by path from its root (its GameObject parts start hidden).</summary>
 		static readonly string[] Shown = { };
 
 		public static int ArrayLength(Type type, string field)
@@ -73,6 +78,14 @@ namespace Player
 					Make(name);
 		}
 
+		/// <summary>What a prefab loaded by Resources.Load holds: its behaviours, set up as the root of a scene is.</summary>
+		public static void BuildPrefab(GameObject asset)
+		{
+			if (Prefabs.TryGetValue(asset.name, out string[] behaviours))
+				foreach (string name in behaviours)
+					Setup(asset, name);
+		}
+
 		static Type Type(string name)
 		{
 			return typeof(TitleManager).Assembly.GetType(name) ?? throw new ArgumentException("no type " + name);
@@ -83,6 +96,12 @@ namespace Player
 		{
 			GameObject go = new GameObject(name);
 			go.SetActive(false);
+			Setup(go, name);
+			go.SetActive(true);
+		}
+
+		static void Setup(GameObject go, string name)
+		{
 			Component c = go.AddComponent(Type(name));
 			Engine.Fill(c);
 			foreach (KeyValuePair<string, object> pair in Values)
@@ -103,9 +122,8 @@ namespace Player
 						((Component)parts.GetValue(i)).gameObject.name = i.ToString();
 				}
 			foreach (string path in Shown)
-				if (path.StartsWith(name + "/"))
-					go.transform.Find(path.Substring(name.Length + 1)).gameObject.SetActive(true);
-			go.SetActive(true);
+				if (path.StartsWith(go.name + "/"))
+					go.transform.Find(path.Substring(go.name.Length + 1)).gameObject.SetActive(true);
 		}
 	}
 }

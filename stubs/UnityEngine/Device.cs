@@ -187,7 +187,12 @@ namespace UnityEngine
 			if (type == null || type == typeof(Object) || type == typeof(TextAsset)) o = Text(path);
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			if (o != null) { }
-			else if (type == null || type == typeof(Object) || type == typeof(GameObject)) o = new GameObject(name, true);
+			else if (type == null || type == typeof(Object) || type == typeof(GameObject))
+			{
+				GameObject prefab = new GameObject(name, true);
+				Engine.PrefabBuilder?.Invoke(prefab);
+				o = prefab;
+			}
 			else if (typeof(Component).IsAssignableFrom(type)) o = type.IsAbstract ? null : new GameObject(name, true).AddComponent(type);
 			else if (!type.IsAbstract && type != typeof(TextAsset) && typeof(Object).IsAssignableFrom(type))
 			{

@@ -19,6 +19,7 @@ namespace UnityEngine
 		public static Action<string> SceneBuilder;
 		public static event Action<string> Logged;
 		public static Func<Type, string, int> ArrayLength;
+		public static Action<GameObject> PrefabBuilder;   // set by the Player: what a prefab loaded by Resources.Load holds
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
