@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Text.Json.Nodes;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -19,6 +21,24 @@ namespace Game.Tests
 			Engine.Offline = offline;
 			Engine.Language = SystemLanguage.English;
 			Engine.Reset();
+			Engine.Logged += Log.Add;
+		}
+
+		public GameServer.Server Server;
+		public readonly List<string> Log = new List<string>();
+
+		/// <summary>The server stand-in on a free loopback port, with its shipped data changed by <paramref name="config"/>.</summary>
+		public GameServer.Server StartServer(Action<JsonObject> config = null)
+		{
+			string dir = Path.Combine(Data, "server");
+			Directory.CreateDirectory(dir);
+			JsonObject data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GameServer.data.json"))).AsObject();
+			config?.Invoke(data);
+			File.WriteAllText(Path.Combine(dir, "data.json"), data.ToJsonString());
+			Server = new GameServer.Server(dir, 0);
+			Server.Start();
+			Environment.SetEnvironmentVariable("GAME_SERVER_PORT", Server.Port.ToString());
+			return Server;
 		}
 
 		public void Start(string scene = "Title")
@@ -43,6 +63,9 @@ namespace Game.Tests
 
 		public void Dispose()
 		{
+			Engine.Logged -= Log.Add;
+			Server?.Stop();
+			Environment.SetEnvironmentVariable("GAME_SERVER_PORT", null);
 			Engine.Reset();
 			try { Directory.Delete(Data, true); } catch (IOException) { }
 		}
