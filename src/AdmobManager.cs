@@ -118,7 +118,6 @@ public class AdmobManager : MonoSingleton<AdmobManager>
                 else
                 {
                     ResetAD();
-                    interstitial.Show();
                 }
             }
         }

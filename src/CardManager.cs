@@ -99,7 +99,7 @@ public class CardManager : MonoSingleton<CardManager>
 
     void Select(tk2dUIItem Btn)
     {
-        if (Click) return;
+        if (Click || GameOver) return;
 
         if (!Btn.GetComponent<Card>().Open)
         {

@@ -23,6 +23,10 @@ public class FacebookScript : MonoBehaviour
 
 	private static readonly int[] iFriendRewardCount_ = { 1, 5, 10 };
 
+	// 씬의 부품: 로그인 안내 팝업(DataSave 가 이름으로 찾음), 받은 요청 한 줄의 틀 (둘 다 처음엔 꺼져 있음)
+	public GameObject LoginPopup;
+	public GameObject RequestTemplate;
+
 	protected List<GameObject> cRequestList_ = new List<GameObject>();
 
 	void Awake()
@@ -87,10 +91,9 @@ public class FacebookScript : MonoBehaviour
 			return;
 		}
 		Transform cContainer = transform.Find("Requests");
-		GameObject cTemplate = transform.Find("RequestTemplate").gameObject;
 		Dictionary<string, object> cJson = Facebook.MiniJSON.Json.Deserialize(cResult.Text) as Dictionary<string, object>;
 		foreach (object cItem in (List<object>)cJson["data"]) {
-			GameObject cRow = UnityEngine.Object.Instantiate(cTemplate) as GameObject;
+			GameObject cRow = UnityEngine.Object.Instantiate(RequestTemplate) as GameObject;
 			cRow.transform.parent = cContainer;
 			cRow.SetActive(true);
 			FBRequestScript cRequest = cRow.GetComponent<FBRequestScript>();
@@ -135,7 +138,7 @@ public class FacebookScript : MonoBehaviour
 		MonoSingleton<StoreManager>.inst.FaceBookObject.SetActive(false);
 	}
 
-	// 페이스북 버튼: 로그인 돼 있으면 팝업을 열고, 아니면 로그인함
+	// 페이스북 버튼 (StoreManager.FacebookButton): 로그인 돼 있으면 팝업을 열고, 아니면 로그인함
 	public void OpenButtonClicked()
 	{
 		MonoSingleton<DataSave>.inst.ClickaudioPlay();
@@ -147,7 +150,7 @@ public class FacebookScript : MonoBehaviour
 		}
 	}
 
-	// 로그인 결과: 계정을 기록하고 친구를 읽은 뒤 안내 팝업을 보여줌
+	// 로그인 결과: 계정을 기록하고 친구와 받은 요청을 읽은 뒤 안내 팝업을 보여줌
 	void OnLogin(FBResult cResult)
 	{
 		if (!FB.IsLoggedIn) {
@@ -155,15 +158,19 @@ public class FacebookScript : MonoBehaviour
 			return;
 		}
 		PlayerPrefs.SetString("FBUserID", FB.UserId);
-		GetFriendInfos();
-		transform.Find("LoginPopup").gameObject.SetActive(true);
+		bGetFriendInfoComplete_ = false;
+		FB.API("/me/friends", HttpMethod.GET, delegate(FBResult cFriends) {
+			OnFriendInfos(cFriends);
+			CheckFriendCount();
+		});
+		LoginPopup.SetActive(true);
 	}
 
 	// 로그인 안내 팝업의 확인: 닫고 페이스북 팝업을 엶
 	public void LoginPopupOkButtonClicked()
 	{
 		MonoSingleton<DataSave>.inst.ClickaudioPlay();
-		transform.Find("LoginPopup").gameObject.SetActive(false);
+		LoginPopup.SetActive(false);
 		MonoSingleton<StoreManager>.inst.FaceBookObject.SetActive(true);
 	}
 
@@ -175,7 +182,7 @@ public class FacebookScript : MonoBehaviour
 			string.Format(Lang.Get("REQUEST_KEY_MSG"), iStage), string.Format(Lang.Get("REQUEST_KEY_TITLE"), iStage));
 	}
 
-	// 메뉴: 초대, 루비 요청, 루비 보내기
+	// 팝업의 메뉴 (게임의 글 INVITE_MENU, REQUEST_MENU, SEND_MENU): 초대, 루비 조르기, 루비 선물하기
 	public void InviteClicked()
 	{
 		SendRequest(RequestType.eInvite, ObjectType.eRuby, 0, Lang.Get("INVITE"), Lang.Get("INVITE_MENU"));

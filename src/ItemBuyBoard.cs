@@ -19,9 +19,7 @@ public class ItemBuyBoard : MonoBehaviour
 		PlayerPrefs.SetInt("ITEM" + SelectItem, PlayerPrefs.GetInt("ITEM" + SelectItem, 0) + ItemCount);
 		MonoSingleton<RubyInfo>.inst.FastRubyChange(-ItemPrice, false, string.Empty, string.Empty);
 		MonoSingleton<ItemBoardManager>.inst.ChangeCount();
-		if (Application.loadedLevelName != "Store") {
-			MonoSingleton<CurrentITEM>.inst.ChangeCount();
-		}
+		MonoSingleton<CurrentITEM>.inst.ChangeCount();
 	}
 
 	void BtnClose()

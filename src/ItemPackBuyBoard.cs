@@ -28,9 +28,7 @@ public class ItemPackBuyBoard : MonoBehaviour
 		AddItem(ThirdItem, ThirdItemCount);
 		MonoSingleton<RubyInfo>.inst.FastRubyChange(-RubyCount, false, string.Empty, string.Empty);
 		MonoSingleton<ItemBoardManager>.inst.ChangeCount();
-		if (Application.loadedLevelName != "Store") {
-			MonoSingleton<CurrentITEM>.inst.ChangeCount();
-		}
+		MonoSingleton<CurrentITEM>.inst.ChangeCount();
 	}
 
 	void BtnClose()

@@ -638,7 +638,7 @@ public class ModelWalking : MonoSingleton<ModelWalking>
 	}
 	IEnumerator EnumRunwayEnd()
 	{
-		if(WalkingModelCount == 10)
+		if(WalkingModelCount == 10 && !Loading.activeSelf)
 		{
 			StopCoroutine("WalkingMain");
 			yield return new WaitForSeconds(0.5f);

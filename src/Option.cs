@@ -316,14 +316,14 @@ public class Option : MonoSingleton<Option>
 			PUSH_X.SetActive(true);
 			PlayerPrefs.SetInt ("b_PUSHX", 1);
 			MonoSingleton<DataSave>.inst.b_PUSHX = true;
-			IgaworksUnityPluginAOS.LiveOps.enableService(true);
+			IgaworksUnityPluginAOS.LiveOps.enableService(false);
 		}
 		else
 		{
 			PUSH_X.SetActive(false);
 			PlayerPrefs.SetInt ("b_PUSHX", 0);
 			MonoSingleton<DataSave>.inst.b_PUSHX = false;
-			IgaworksUnityPluginAOS.LiveOps.enableService(false);
+			IgaworksUnityPluginAOS.LiveOps.enableService(true);
 		}
 	}
 	

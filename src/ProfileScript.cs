@@ -543,6 +543,7 @@ public class ProfileScript : MonoBehaviour
         string sSpriteName = string.Empty;
 
         string sCode = PlayerPrefs.GetString("ProfileFace");
+        cFaceInfoList_.Clear();
         if(sCode == string.Empty || sCode.Contains("fc") == false)
         {
             sCollectionName = "default";

@@ -598,7 +598,7 @@ public class RankGameManager : MonoBehaviour
         cStartPopup_.SetActive(true);
         cStartPopupBack_.SetActive(true);
 
-        LTDescr cDescr = LeanTween.scale(cEndPopup_, Vector3.one, 0.3f);
+        LTDescr cDescr = LeanTween.scale(cStartPopup_, Vector3.one, 0.3f);
         cDescr.setEase(LeanTweenType.easeOutBack);
         cDescr.setUseEstimatedTime(true);
     }

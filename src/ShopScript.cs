@@ -803,6 +803,7 @@ public class ShopScript : MonoBehaviour
                 break;
             default:
                 Debug.Log("Invalid Gold Type");
+                bProcess_ = false;
                 return;
         }
 

@@ -539,6 +539,7 @@ public class StoreManager : MonoSingleton<StoreManager>
 		yield return new WaitForSeconds(1f);
 		if (ClearLevel == 5)
 		{
+			MonoSingleton<DataSave>.inst.MiniGameLock[0] = false;
 			while (MonoSingleton<DataSave>.inst.MiniGameLock[0])
 			{
 				yield return new WaitForSeconds(0.3f);
@@ -560,7 +561,7 @@ public class StoreManager : MonoSingleton<StoreManager>
 		}
 		if (ClearLevel == 20)
 		{
-			while (MonoSingleton<DataSave>.inst.MiniGameLock[3])
+			while (MonoSingleton<DataSave>.inst.MiniGameLock[3] && MonoSingleton<DataSave>.inst.iRankModeState_ == 1)
 			{
 				yield return new WaitForSeconds(0.3f);
 			}
@@ -708,7 +709,7 @@ public class StoreManager : MonoSingleton<StoreManager>
 		MonoSingleton<DataSave>.inst.SelectShop = int.Parse(Btn.name);
 		if (MonoSingleton<DataSave>.inst.ShopInfo[int.Parse(Btn.name)].ShopTime != 0)
 		{
-			if (MonoSingleton<DataSave>.inst.b_SBGX)
+			if (!MonoSingleton<DataSave>.inst.b_SBGX)
 			{
 				base.audio.Play();
 			}

@@ -17,6 +17,7 @@ namespace Player
 			Engine.SceneBuilder = name => { Engine.Log("[scene] " + name); Scenes.Build(name); };
 			Engine.ArrayLength = Scenes.ArrayLength;
 			Engine.PrefabBuilder = Scenes.BuildPrefab;
+			Engine.Filled = Scenes.Wire;
 			Engine.Reset();
 			Engine.LoadScene(scene);
 			Engine.Frame();
@@ -57,6 +58,10 @@ namespace Player
 				return string.Empty;
 			case "board":
 				return BoardCommands.Show();
+			case "type":
+				Engine.TypeText(rest.Split('|').Select(t => t.Trim()).ToArray());
+				Engine.Frame();
+				return string.Empty;
 			case "back":
 				Engine.PressKey(KeyCode.Escape);
 				Engine.Frame();
@@ -152,6 +157,8 @@ namespace Player
 					sb.Append(" text=\"").Append(sys.Text).Append('"');
 				else if (c is tk2dBaseSprite sprite && sprite.Collection != null && sprite.spriteId >= 0 && sprite.spriteId < sprite.Collection.spriteNames.Count)
 					sb.Append(" sprite=").Append(sprite.Collection.spriteNames[sprite.spriteId]);
+				else if (c is tk2dBaseSprite atlasSprite && atlasSprite.Collection != null)
+					sb.Append(" sprite=").Append(atlasSprite.Collection.name).Append('#').Append(atlasSprite.spriteId);   // an atlas loaded by name, its sprites by number
 				else if (c is MonoBehaviour && !(c is tk2dUIItem))
 					sb.Append(" [").Append(c.GetType().Name).Append(']');
 			}

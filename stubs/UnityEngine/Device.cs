@@ -103,7 +103,7 @@ namespace UnityEngine
 			Engine.loads.Add(new KeyValuePair<string, AsyncOperation>(name, op));
 			return op;
 		}
-		public static void OpenURL(string url) { Engine.Log("Application.OpenURL: " + url); }
+		public static void OpenURL(string url) { Engine.Log("Application.OpenURL: " + url); Engine.UrlOpened?.Invoke(url); }
 		public static void Quit()
 		{
 			foreach (MonoBehaviour b in Engine.behaviours.ToArray())
@@ -124,7 +124,8 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && touched; }
 		public static bool GetMouseButton(int button) { return button == 0 && touched; }
-		internal static void Clear() { keys.Clear(); touched = false; }
+		internal static readonly Queue<string> typed = new Queue<string>();   // texts the host typed, for the text fields drawn next
+		internal static void Clear() { keys.Clear(); touched = false; typed.Clear(); }
 	}
 
 	public static class Screen

@@ -20,6 +20,8 @@ namespace UnityEngine
 		public static event Action<string> Logged;
 		public static Func<Type, string, int> ArrayLength;
 		public static Action<GameObject> PrefabBuilder;   // set by the Player: what a prefab loaded by Resources.Load holds
+		public static Action<string> UrlOpened;            // set by a stand-in that follows the pages the player is sent to (the store's)
+		public static Action<Component> Filled;           // set by the Player: wires a component's parts the way its scene or prefab does
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -143,6 +145,7 @@ namespace UnityEngine
 
 		public static void Advance(float seconds) { realtime += seconds; time += seconds * Time.timeScale; }
 		public static void PressKey(KeyCode key) { Input.keys.Add(key); }
+		public static void TypeText(params string[] texts) { foreach (string t in texts) Input.typed.Enqueue(t); }
 		public static void Touch(Vector3 screenPos) { Input.touched = true; Input.mousePosition = screenPos; }
 
 		public static string Path(GameObject go)
@@ -156,14 +159,16 @@ namespace UnityEngine
 		{
 			string[] parts = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0) return null;
+			GameObject found = null;   // of several with that path (copies of one prefab), a live one first
 			foreach (GameObject go in Roots)
 			{
 				if (go.name != parts[0]) continue;
 				Transform t = go._t;
 				for (int i = 1; i < parts.Length && t != null; i++) t = t.Child(parts[i]);
-				if (t != null) return t._go;
+				if (t != null && t._go.activeInHierarchy) return t._go;
+				if (t != null && found == null) found = t._go;
 			}
-			return null;
+			return found;
 		}
 
 		// Fills null engine-object fields the way a scene or prefab would have set them. A component made here
@@ -187,6 +192,7 @@ namespace UnityEngine
 						if (!Object.Alive((Object)a.GetValue(i))) a.SetValue(Blank(ft.GetElementType(), f.Name + i, c, depth), i);
 				}
 			}
+			Filled?.Invoke(c);
 		}
 
 		static Object Blank(Type t, string name, Component owner, int depth)

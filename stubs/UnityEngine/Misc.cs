@@ -171,11 +171,15 @@ namespace UnityEngine
 		public GUIStyle textField { get; } = new GUIStyle();
 	}
 
-	// No immediate-mode UI: a text field gives back its text.
+	// No immediate-mode UI: a text field gives back its text, or what the host typed (Engine.TypeText), one text a field in drawing order.
 	public static class GUI
 	{
 		public static GUISkin skin { get; } = new GUISkin();
-		public static string TextField(Rect position, string text, int maxLength) { return text; }
+		public static string TextField(Rect position, string text, int maxLength)
+		{
+			if (Input.typed.Count > 0) text = Input.typed.Dequeue();
+			return text.Length > maxLength ? text.Substring(0, maxLength) : text;
+		}
 	}
 
 	public class TouchScreenKeyboard
@@ -208,11 +212,18 @@ namespace UnityEngine
 		public T Call<T>(string methodName, params object[] args) { return Note<T>(methodName, args); }
 		public void CallStatic(string methodName, params object[] args) { Note(methodName, args); }
 		public T CallStatic<T>(string methodName, params object[] args) { return Note<T>(methodName, args); }
-		void Note(string m, object[] args) { Engine.Log("AndroidJava " + className + "." + m + "(" + string.Join(", ", args ?? new object[0]) + ")"); }
+		// A plugin's stand-in answers the calls on its Java class (by class name); other calls get default values.
+		public static readonly Dictionary<string, Func<string, object[], object>> Plugins = new Dictionary<string, Func<string, object[], object>>();
+		object Note(string m, object[] args)
+		{
+			Engine.Log("AndroidJava " + className + "." + m + "(" + string.Join(", ", args ?? new object[0]) + ")");
+			return Plugins.TryGetValue(className, out Func<string, object[], object> plugin) ? plugin(m, args) : null;
+		}
 		// A returned Java object is another plain stand-in, so later calls on it are logged too.
 		T Note<T>(string m, object[] args)
 		{
-			Note(m, args);
+			object answer = Note(m, args);
+			if (answer is T t) return t;
 			return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(className + "." + m) : default(T);
 		}
 		public void Dispose() { }

@@ -1,4 +1,4 @@
-// Stand-in for the Facebook SDK: a local user signs in on this device; Graph calls and app requests answer through the game's callbacks.
+// Stand-in for the Facebook SDK: a local user signs in on this device; friends and requests come from facebook.json; Graph calls and app requests answer through the game's callbacks.
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -19,8 +19,6 @@ public class FBResult {
 }
 
 public static class FB {
-
-	public const string UserName = "Player";
 
 	// the sign-in is kept on the device, in the data folder
 	static string SessionFile {
@@ -50,37 +48,89 @@ public static class FB {
 		Answer(callback, MiniJSON.Json.Serialize(new Dictionary<string, object> { { "is_logged_in", true }, { "user_id", UserId } }), null);
 	}
 
-	public static void Logout() {
-		File.Delete(SessionFile);
-		Debug.Log("[Facebook] logout");
-	}
-
-	// "/me..." answers the signed-in user; other reads an empty list; writes and deletes succeed
-	public static void API(string query, HttpMethod method, FacebookDelegate callback = null, Dictionary<string, string> formData = null) {
+	// Graph: "/me/friends" and "/me/apprequests" read the data file; "DELETE /{request id}" takes a request out
+	public static void API(string query, HttpMethod method, FacebookDelegate callback = null) {
 		Debug.Log("[Facebook] " + method + " " + query);
 		if (!IsLoggedIn) {
 			Answer(callback, string.Empty, "not signed in");
 			return;
 		}
-		string text = "true";
-		if (method == HttpMethod.GET) {
-			text = query.StartsWith("/me") && !query.StartsWith("/me/")
-				? MiniJSON.Json.Serialize(new Dictionary<string, object> { { "id", UserId }, { "name", UserName } })
-				: MiniJSON.Json.Serialize(new Dictionary<string, object> { { "data", new List<object>() } });
+		string path = query.Split('?')[0];
+		if (method == HttpMethod.DELETE) {
+			if (!Requests().Exists(r => r["id"].ToString() == path.TrimStart('/'))) {
+				Answer(callback, string.Empty, "unknown request " + path);
+				return;
+			}
+			File.AppendAllText(DeletedFile, path.TrimStart('/') + "\n");
 		}
-		Answer(callback, text, null);
+		object answer = true;
+		if (method == HttpMethod.GET) {
+			if (path == "/me/friends")
+				answer = new Dictionary<string, object> { { "data", Graph()["friends"] } };
+			else if (path == "/me/apprequests")
+				answer = new Dictionary<string, object> { { "data", Requests().ConvertAll(Request) } };
+			else {
+				Answer(callback, string.Empty, "unknown path " + path);
+				return;
+			}
+		}
+		Answer(callback, MiniJSON.Json.Serialize(answer), null);
 	}
 
+	// without recipients the friend picker opens, and the player picks every friend
 	public static void AppRequest(string message, string[] to = null, List<object> filters = null, string[] excludeIds = null, int? maxRecipients = null, string data = "", string title = "", FacebookDelegate callback = null) {
-		Debug.Log("[Facebook] request \"" + title + "\" \"" + message + "\" to " + (to == null ? "(picker)" : string.Join(",", to)) + " data " + data);
 		if (!IsLoggedIn) {
+			Debug.Log("[Facebook] request \"" + title + "\" not sent: not signed in");
 			Answer(callback, string.Empty, "not signed in");
 			return;
 		}
+		if (to == null)
+			to = ((List<object>)Graph()["friends"]).ConvertAll(f => ((Dictionary<string, object>)f)["id"].ToString()).ToArray();
+		Debug.Log("[Facebook] request \"" + title + "\" \"" + message + "\" to " + string.Join(",", to) + " data " + data);
 		Dictionary<string, object> answer = new Dictionary<string, object>();
 		answer["request"] = System.DateTime.Now.Ticks.ToString();
-		answer["to"] = to == null ? new List<object>() : new List<object>(to);
+		answer["to"] = new List<object>(to);
 		Answer(callback, MiniJSON.Json.Serialize(answer), null);
+	}
+
+	// the phone's own facebook.json if it has one, else the shipped one
+	static Dictionary<string, object> Graph() {
+		string own = Path.Combine(Engine.DataPath, "facebook.json");
+		string text;
+		if (File.Exists(own))
+			text = File.ReadAllText(own);
+		else
+			using (StreamReader reader = new StreamReader(typeof(FB).Assembly.GetManifestResourceStream("Facebook.facebook.json")))
+				text = reader.ReadToEnd();
+		return (Dictionary<string, object>)MiniJSON.Json.Deserialize(text);
+	}
+
+	static string DeletedFile {
+		get { return Path.Combine(Engine.DataPath, "facebook_deleted"); }
+	}
+
+	// the requests not yet deleted on this phone
+	static List<Dictionary<string, object>> Requests() {
+		HashSet<string> deleted = new HashSet<string>(File.Exists(DeletedFile) ? File.ReadAllLines(DeletedFile) : new string[0]);
+		List<Dictionary<string, object>> list = new List<Dictionary<string, object>>();
+		foreach (object r in (List<object>)Graph()["requests"])
+			if (!deleted.Contains(((Dictionary<string, object>)r)["id"].ToString()))
+				list.Add((Dictionary<string, object>)r);
+		return list;
+	}
+
+	// a request as the Graph answers it: the sender by id and name, the time it was made, its data as text
+	static object Request(Dictionary<string, object> r) {
+		string from = r["from"].ToString();
+		object friend = ((List<object>)Graph()["friends"]).Find(f => ((Dictionary<string, object>)f)["id"].ToString() == from);
+		System.DateTime created = System.DateTime.UtcNow.AddHours(-System.Convert.ToDouble(r["hours_ago"]));
+		return new Dictionary<string, object> {
+			{ "id", r["id"] },
+			{ "from", new Dictionary<string, object> { { "id", from }, { "name", friend == null ? from : ((Dictionary<string, object>)friend)["name"] } } },
+			{ "message", r["message"] },
+			{ "data", MiniJSON.Json.Serialize(r["data"]) },
+			{ "created_time", created.ToString("yyyy-MM-ddTHH:mm:ssK", System.Globalization.CultureInfo.InvariantCulture) },
+		};
 	}
 
 	static void Answer(FacebookDelegate callback, string text, string error) {
@@ -90,7 +140,7 @@ public static class FB {
 
 namespace Facebook {
 
-	public enum HttpMethod { GET, POST, DELETE }
+	public enum HttpMethod { GET, DELETE }
 }
 
 namespace Facebook.MiniJSON {

@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads plugin: banners and interstitials are logged; an ad loads while the network is reachable.
+// Stand-in for the Google Mobile Ads plugin: banners and interstitials are logged; an interstitial loads in a second while the network is reachable.
 using UnityEngine;
 
 namespace GoogleMobileAds.Api {
@@ -41,8 +41,12 @@ namespace GoogleMobileAds.Api {
 
 	public class InterstitialAd {
 
+		// an ad takes a second to load from the network
+		const float LoadSeconds = 1f;
+
 		readonly string adUnitId;
 		bool loaded;
+		float readyAt;
 
 		public InterstitialAd(string adUnitId) {
 			this.adUnitId = adUnitId;
@@ -50,14 +54,19 @@ namespace GoogleMobileAds.Api {
 
 		public void LoadAd(AdRequest request) {
 			loaded = Application.internetReachability != NetworkReachability.NotReachable;
+			readyAt = Time.realtimeSinceStartup + LoadSeconds;
 			Debug.Log("[AdMob] interstitial load " + adUnitId + (loaded ? "" : " failed: no network"));
 		}
 
-		public bool IsLoaded() { return loaded; }
+		public bool IsLoaded() { return loaded && Time.realtimeSinceStartup >= readyAt; }
 
-		// an interstitial shows once, then needs a new load
+		// an interstitial shows once, then needs a new load; one not loaded yet shows nothing
 		public void Show() {
-			Debug.Log(loaded ? "[AdMob] interstitial show" : "[AdMob] interstitial not loaded");
+			if (!IsLoaded()) {
+				Debug.Log("[AdMob] interstitial not loaded");
+				return;
+			}
+			Debug.Log("[AdMob] interstitial show");
 			loaded = false;
 		}
 	}

@@ -8,21 +8,27 @@ public static class GoogleIAB {
 	// set only by tests: purchases then go through
 	public static bool Paid;
 
+	// paid purchases not yet consumed, by product
+	static readonly Dictionary<string, GooglePurchase> owned = new Dictionary<string, GooglePurchase>();
+
 	public static void purchaseProduct(string sku) {
 		Debug.Log("[GoogleIAB] purchase " + sku);
-		if (Paid) GoogleIABManager.PurchaseSucceeded(new GooglePurchase(sku));
+		if (Paid) GoogleIABManager.PurchaseSucceeded(owned[sku] = new GooglePurchase(sku));
 		else GoogleIABManager.PurchaseFailed("purchase of " + sku + " not paid");
 	}
 
-	// nothing stays owned: an unpaid purchase never is, a paid one is consumed by the game
 	public static void queryInventory(string[] skus) {
 		Debug.Log("[GoogleIAB] query inventory " + string.Join(",", skus ?? new string[0]));
-		GoogleIABManager.QueryInventorySucceeded(new List<GooglePurchase>());
+		List<GooglePurchase> found = new List<GooglePurchase>();
+		foreach (string sku in skus ?? new string[0])
+			if (owned.ContainsKey(sku)) found.Add(owned[sku]);
+		GoogleIABManager.QueryInventorySucceeded(found);
 	}
 
 	public static void consumeProduct(string sku) {
 		Debug.Log("[GoogleIAB] consume " + sku);
-		if (Paid) GoogleIABManager.ConsumeSucceeded(new GooglePurchase(sku));
+		GooglePurchase p;
+		if (owned.TryGetValue(sku, out p) && owned.Remove(sku)) GoogleIABManager.ConsumeSucceeded(p);
 		else GoogleIABManager.ConsumeFailed(sku + " is not owned");
 	}
 }
@@ -48,27 +54,34 @@ public class GoogleIABManager : MonoBehaviour {
 	public static event Action<GooglePurchase> consumePurchaseSucceededEvent;
 	public static event Action<string> consumePurchaseFailedEvent;
 
+	// listeners of a destroyed object (one left from an earlier start of the app) are not called
+	static void Raise<T>(Action<T> handlers, T arg) {
+		if (handlers == null) return;
+		foreach (Action<T> h in handlers.GetInvocationList())
+			if (!(h.Target is UnityEngine.Object o) || o) h(arg);
+	}
+
 	internal static void PurchaseSucceeded(GooglePurchase p) {
 		Debug.Log("[GoogleIAB] purchase succeeded " + p);
-		if (purchaseSucceededEvent != null) purchaseSucceededEvent(p);
+		Raise(purchaseSucceededEvent, p);
 	}
 
 	internal static void PurchaseFailed(string error) {
 		Debug.Log("[GoogleIAB] purchase failed: " + error);
-		if (purchaseFailedEvent != null) purchaseFailedEvent(error);
+		Raise(purchaseFailedEvent, error);
 	}
 
 	internal static void QueryInventorySucceeded(List<GooglePurchase> purchases) {
-		if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(purchases);
+		Raise(queryInventorySucceededEvent, purchases);
 	}
 
 	internal static void ConsumeSucceeded(GooglePurchase p) {
 		Debug.Log("[GoogleIAB] consumed " + p);
-		if (consumePurchaseSucceededEvent != null) consumePurchaseSucceededEvent(p);
+		Raise(consumePurchaseSucceededEvent, p);
 	}
 
 	internal static void ConsumeFailed(string error) {
 		Debug.Log("[GoogleIAB] consume failed: " + error);
-		if (consumePurchaseFailedEvent != null) consumePurchaseFailedEvent(error);
+		Raise(consumePurchaseFailedEvent, error);
 	}
 }

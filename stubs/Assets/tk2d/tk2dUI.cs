@@ -14,10 +14,11 @@ public class tk2dUIItem : MonoBehaviour
 	public GameObject sendMessageTarget { get { return target; } set { target = value; } }
 	public string SendMessageOnClickMethodName = "";
 
-	// Host: what a finger's tap on this button does. A hidden or switched-off button takes no tap.
+	// Host: what a finger's tap on this button does. A hidden or switched-off button, or one whose collider is off, takes no tap.
 	public void SimulateClick()
 	{
-		if (!gameObject.activeInHierarchy || !enabled)
+		Collider hit = (Collider)gameObject.GetComponent(typeof(Collider));
+		if (!gameObject.activeInHierarchy || !enabled || (hit != null && !hit.enabled))
 			return;
 		if (OnDownUIItem != null)
 			OnDownUIItem(this);

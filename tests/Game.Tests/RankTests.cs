@@ -1,0 +1,203 @@
+using System;
+using System.Collections;
+using System.Text.Json.Nodes;
+using Player;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class RankTests
+	{
+		/// <summary>The server's clock from <paramref name="start"/> on, moving with the game's clock.</summary>
+		static Func<DateTime> From(DateTime start)
+		{
+			return () => start.AddSeconds(Time.realtimeSinceStartup);
+		}
+
+		/// <summary>A player past the hub's tutorial, with a profile and <paramref name="gold"/>, in the hub.</summary>
+		static DataSave Hub(World world, int gold = 0, bool profile = true)
+		{
+			world.Start("Store");
+			DataSave save = MonoSingleton<DataSave>.inst;
+			save.ShopInfo[0].ShopOpenCount = 4;
+			save.GainMoney(gold);
+			save.GameSave();
+			if (profile)
+			{
+				PlayerPrefs.SetInt("ProfileFaceSet", 1);
+				PlayerPrefs.SetInt("ProfileNameSet", 1);
+				PlayerPrefs.SetString("ProfileName", BraroRa.Utils.Base64UrlEncode(System.Text.Encoding.UTF8.GetBytes("Alice")));
+				PlayerPrefs.SetString("ProfileFace", "default/fc003");
+			}
+			world.Run("quit");
+			world.Start("Store");
+			world.Run("wait 2");
+			return MonoSingleton<DataSave>.inst;
+		}
+
+		/// <summary>From the hub's rank board into the rank game of that mode.</summary>
+		static RankGameManager Enter(World world, string mode = "TimeModeButtonClicked")
+		{
+			world.Run("send RankModeScript.OpenButtonClicked", "wait 1", "send RankModeScript." + mode, "wait 3");
+			Assert.Equal("RankGame", Application.loadedLevelName);
+			return MonoSingleton<GameManager1>.inst.RankGameManager;
+		}
+
+		static string Text(string path)
+		{
+			return Host.Find(path).GetComponent<SysFontText>().Text;
+		}
+
+		const string Start = "GameManager1/RankGameManager/StartPopup/MainObject/";
+
+		/// <summary>A score on the server, as a game on another phone (or an earlier day) sent it.</summary>
+		static void Submit(string udid, int day, int score)
+		{
+			string body = string.Empty, error = string.Empty;
+			Hashtable submit = new Hashtable { { "type", "rankingsubmit" }, { "UDID", udid }, { "DayCode", day }, { "GameType", 0 }, { "Score", score }, { "UsedItem", "0,0,0,0,0,0,0,0" } };
+			Assert.True(BraroRa.Utils.ReadWebString("galsafen", "data=" + BraroRa.Utils.EncryptAES(BraroRa.JSON.JsonEncode(submit)), ref body, ref error), error);
+		}
+
+		[Fact]
+		public void RankBoardShowsTheTimeLeftTodayAndStartsTheDaysTimeModeMap()
+		{
+			using (World world = new World(offline: false))
+			{
+				DateTime start = new DateTime(2015, 3, 2, 20, 30, 0, DateTimeKind.Utc);
+				world.StartServer().Clock = From(start);
+				Hub(world);
+				world.Run("send RankModeScript.OpenButtonClicked", "wait 1");
+				Assert.True(Host.Find("RankModeScript/MainObject").activeSelf);
+				Assert.Contains("03 hour 29 mins", Text("RankModeScript/MainObject/InfoBoard/Message/Text"));
+
+				world.Run("send RankModeScript.TimeModeButtonClicked", "wait 3");
+				Assert.Equal("RankGame", Application.loadedLevelName);
+				int day = BraroRa.Time.GetDayCode(start);
+				JsonArray maps = world.Server.Config["rankMaps"].AsArray();
+				Assert.Equal((int)maps[day % maps.Count][0], MonoSingleton<LevelManager>.inst.Level());
+				Assert.Equal(RankMode.eTime, MonoSingleton<LevelManager>.inst.eRankMode);
+				Assert.Equal("2000", Text(Start + "StartButton/Gold/Text"));
+				Assert.StartsWith("Remain Time 03:14:", Text(Start + "RemainTime/Text"));
+				Assert.True(Host.Find(Start + "StartButton/TimeBoard").activeSelf);
+
+				world.Run("send RankGameManager.StartPopupExitButtonClicked", "wait 3");
+				Enter(world, "TurnModeButtonClicked");
+				Assert.Equal((int)maps[day % maps.Count][1], MonoSingleton<LevelManager>.inst.Level());
+				Assert.Equal(RankMode.eTurn, MonoSingleton<LevelManager>.inst.eRankMode);
+				Assert.True(Host.Find(Start + "StartButton/TurnBoard").activeSelf);
+			}
+		}
+
+		[Fact]
+		public void RankBoardAsksForAProfileFirstAndRefusesAnOlderVersion()
+		{
+			using (World world = new World(offline: false))
+			{
+				world.StartServer();
+				Hub(world, profile: false);
+				world.Run("send RankModeScript.OpenButtonClicked", "wait 1");
+				Assert.True(Host.Find("RankModeScript/ProfileNoticePopup").activeSelf);
+				Assert.False(Host.Find("RankModeScript/MainObject").activeSelf);
+				world.Run("send RankModeScript.ProfileNoticePopupOkButtonClicked", "wait 1");
+				Assert.False(Host.Find("RankModeScript/ProfileNoticePopup").activeSelf);
+				Assert.True(Host.Find("ProfileScript/MainObject").activeSelf);
+
+				lock (world.Server.Sync)
+					world.Server.Config["version"]["Android"] = "101,100";
+				world.Run("quit");
+				world.Start("Store");
+				world.Run("wait 2", "send RankModeScript.OpenButtonClicked", "wait 1");
+				Assert.True(Host.Find("RankModeScript/VersionPopup").activeSelf);
+				Assert.False(Host.Find("RankModeScript/MainObject").activeSelf);
+			}
+		}
+
+		[Fact]
+		public void FeeIsTwoThousandPlusAThousandAPlayThatDayUpToTenThousand()
+		{
+			using (World world = new World(offline: false))
+			{
+				world.StartServer().Clock = From(new DateTime(2015, 3, 3, 9, 0, 0, DateTimeKind.Utc));
+				DataSave save = Hub(world, gold: 2500);
+				foreach (var (plays, daysAgo, fee) in new[] { (1, 0, "3000"), (9, 0, "10000"), (5, 1, "2000") })
+				{
+					PlayerPrefs.SetInt("eTimePlayCount", plays);
+					PlayerPrefs.SetString("eTimeLastPlay", save.GetCurUTCTime().AddDays(-daysAgo).ToString());
+					Enter(world);
+					Assert.Equal(fee, Text(Start + "StartButton/Gold/Text"));
+					world.Run("send Option.Btn_Back", "wait 2");
+				}
+
+				PlayerPrefs.SetInt("eTimePlayCount", 1);
+				PlayerPrefs.SetString("eTimeLastPlay", save.GetCurUTCTime().ToString());
+				Enter(world);
+				world.Run("send RankGameManager.StartPopupStartButtonClicked", "wait 2");
+				Assert.Equal(2500, save.MoneyNum());
+				Assert.Equal(1, PlayerPrefs.GetInt("eTimePlayCount"));
+				Assert.True(Host.Find(Start.TrimEnd('/')).activeSelf);
+				Assert.True(Host.Find("ShopScript/MainObject").activeSelf);
+			}
+		}
+
+		[Fact]
+		public void RankGameClosesAtQuarterToMidnightAndOpensAgainAfterMidnight()
+		{
+			using (World world = new World(offline: false))
+			{
+				world.StartServer().Clock = From(new DateTime(2015, 3, 4, 23, 44, 0, DateTimeKind.Utc));
+				Hub(world);
+				Enter(world);
+				Assert.True(Host.Find(Start + "StartButton").activeSelf);
+				world.Run("wait 60");
+				Assert.False(Host.Find(Start + "StartButton").activeSelf);
+				Assert.Equal(BraroRa.Lang.Get("RANKGAME_CLOSED"), Text(Start + "RemainTime/Text"));
+
+				world.Run("wait 900");
+				Assert.True(Host.Find(Start + "StartButton").activeSelf);
+				Assert.Equal("2015/3/5", Text(Start + "DateTime/Text"));
+				Assert.StartsWith("Remain Time 23:4", Text(Start + "RemainTime/Text"));
+			}
+		}
+
+		[Fact]
+		public void YesterdaysRewardIsClaimedOnceAndClearsTheRewardDot()
+		{
+			using (World world = new World(offline: false))
+			{
+				DateTime start = new DateTime(2015, 3, 6, 10, 0, 0, DateTimeKind.Utc);
+				world.StartServer().Clock = From(start);
+				int yesterday = BraroRa.Time.GetDayCode(start) - 1;
+				Submit(SystemInfo.deviceUniqueIdentifier, yesterday, 700);
+				Submit("another-phone", yesterday, 300);
+				world.Start();
+				world.PlayStory();
+				DataSave save = MonoSingleton<DataSave>.inst;
+				Assert.Equal(1, save.iRankTimeModeRewardExist_);
+				Assert.True(Host.Find("RankGame/RankModeButton/RewardNotify").activeSelf);
+				PlayerPrefs.SetInt("ProfileFaceSet", 1);
+				PlayerPrefs.SetInt("ProfileNameSet", 1);
+
+				Enter(world);
+				world.Run("send RankGameManager.StartPopupLeftClicked", "wait 2");
+				Assert.True(Host.Find(Start + "Left/RewardNotify").activeSelf);
+				Assert.Equal("700", Text(Start + "MyRank/Score/Text"));
+				Assert.Equal("300", Text(Start + "RankerList/2/Score/Text"));
+				Assert.True(Host.Find(Start + "RewardButton").activeSelf);
+				int rubies = save.RubyNum();
+				world.Run("send RankGameManager.StartPopupRewardButtonClicked", "wait 2");
+				Assert.Equal(rubies + 50, save.RubyNum());
+				Assert.Equal(0, save.iRankTimeModeRewardExist_);
+				Assert.Equal(BraroRa.Lang.Get("RECEIVE_COMPLETE"), Text(Start + "RewardButton/ButtonTitle/TEXT"));
+				Assert.False(Host.Find(Start + "Left/RewardNotify").activeSelf);
+
+				world.Run("send RankGameManager.CloseRewardPopup", "wait 1", "send RankGameManager.StartPopupRewardButtonClicked", "wait 2");
+				Assert.Equal(rubies + 50, save.RubyNum());
+				world.Run("send RankGameManager.StartPopupExitButtonClicked", "wait 3");
+				Assert.Equal("Store", Application.loadedLevelName);
+				Assert.False(Host.Find("RankGame/RankModeButton/RewardNotify").activeSelf);
+				Assert.False(Host.Find("RankModeScript/MainObject/TimeModeBtn/RewardNotify").activeSelf);
+			}
+		}
+	}
+}
