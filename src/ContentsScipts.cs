@@ -10,18 +10,22 @@ public class ContentsScipts : MonoBehaviour
 	public GameObject Money;
 	public tk2dSprite DDungImg;
 
-	// 씬에서 정하는 값: 스테이지 가격(골드), 옷 판매 금액, 판매 시간(초)
-	public int iPrice = 1000;
+	// 씬에서 정하는 값: 옷 판매 금액, 판매 시간(초). 스테이지 가격은 LevelManager.GetLevelPrice
 	public int iSellMoney = 2000;
 	public int iSellTime = 300;
 
 	void Awake()
 	{
-		// "A-B" 는 레벨 (A-1)*68 + B + 1
+		// "A-B" 는 레벨 (A-1)*68 + B + 1, 340 이후는 레벨 번호 그대로 (LevelManager.GetStageName 참고)
 		string[] sTokens = name.Split('-');
-		int iA, iB;
+		int iA, iB, iLevel = 0;
 		if (sTokens.Length == 2 && int.TryParse(sTokens[0], out iA) && int.TryParse(sTokens[1], out iB)) {
-			int iLevel = (iA - 1) * 68 + iB + 1;
+			iLevel = (iA - 1) * 68 + iB + 1;
+		}
+		else if (sTokens.Length == 1) {
+			int.TryParse(name, out iLevel);
+		}
+		if (iLevel > 0) {
 			iStage = (iLevel - 1) / 10;
 			iStageLevel = (iLevel - 1) % 10;
 		}
@@ -40,7 +44,7 @@ public class ContentsScipts : MonoBehaviour
 	{
 		MonoSingleton<DataSave>.inst.ClickaudioPlay();
 		MonoSingleton<LevelManager>.inst.SetLevel(iStage, iStageLevel);
-		MonoSingleton<DataSave>.inst.BuyCloth = iPrice;
+		MonoSingleton<DataSave>.inst.BuyCloth = MonoSingleton<LevelManager>.inst.GetLevelPrice(MonoSingleton<LevelManager>.inst.Level());
 		MonoSingleton<DataSave>.inst.SelectMoney = iSellMoney;
 		MonoSingleton<DataSave>.inst.SelectTime = iSellTime;
 		MonoSingleton<StoreManager>.inst.Btn_MissionBuyBoardOn(MonoSingleton<LevelManager>.inst.Level(), iStageLevel, this);

@@ -55,7 +55,7 @@ public partial class LevelManager : MonoSingleton<LevelManager>
 
     private int iMoveCount;
     /// <summary>
-    /// Indexed directly by level number, so entry 0 is level 0 and GetMaxLevel returns Length - 1.
+    /// Indexed directly by level number, so entry 0 is level 0; levels past it come from cLevelInfo.
     /// </summary>
     private int[] iMoveCountList = new int[] {
         26,	    26,	    26,	    26,	    26,	    26,	    26,	    26,	    26,	    26,
@@ -385,7 +385,10 @@ public partial class LevelManager : MonoSingleton<LevelManager>
 
     public int GetMaxLevel()
     {
-        return iMoveCountList.Length - 1;
+        if (cLevelInfo == null) SetupLevelInfo();
+        int iMax = iMoveCountList.Length - 1;
+        foreach (int iLevel in cLevelInfo.Keys) iMax = Mathf.Max(iMax, iLevel);
+        return iMax;
     }
 
     public int GetMoveCount()

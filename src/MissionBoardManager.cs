@@ -41,7 +41,7 @@ public class MissionBoardManager : MonoSingleton<MissionBoardManager>
 		Clear = MonoSingleton<DataSave>.inst.ClearLevel;
 		ClearStage = Clear/10;
 		
-		if(PlayerPrefs.GetInt("GoldPin0",0)!=0&&LockCount==0){
+		if(PlayerPrefs.GetInt("GoldPin0",0)!=0&&LockCount<7){
 			LockCount = 7;
 		}
 		if(PlayerPrefs.GetInt("GoldPin1",0)!=0&&LockCount<14){

@@ -10,7 +10,7 @@ namespace Player
 	public static class Scenes
 	{
 		/// <summary>The behaviours that live for the whole run (DontDestroyOnLoad); made in any scene that lacks them. LevelManager rides on DataSave's object.</summary>
-		static readonly string[] Persistent = { "DataSave+LevelManager", "VersionCheck", "GoogleAnalytics", "AdmobManager", "EXITScript", "GoogleIABEventListener" };
+		static readonly string[] Persistent = { "DataSave+LevelManager", "VersionCheck", "GoogleAnalytics", "AdmobManager", "EXITScript", "GoogleIABEventListener", "Waiting" };
 
 		/// <summary>The root behaviours of each scene, built in this order ("Root/child": a plain object found by that path).</summary>
 		static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
@@ -19,8 +19,8 @@ namespace Player
 			{ "Store", new[] { "MoneyInfo", "GoldPinInfo", "StoreManager+FacebookScript", "KakaoLinkManager", "GlobalLinkManager", "EventOffManager", "StarEventScript", "StarEventResultScript", "BoxGame", "SwimGame", "RoulletBtn", "OneAdayManager", "RankModeScript", "RankGame",
 				"RubyInfo", "CurrentITEM", "Option", "ShopScript", "AttendScript", "InventoryScript", "RookieScript", "ProfileScript", "DailyRubyScript", "LEFT_UI/ROOKIE" } },
 			{ "RankGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "GameManager1", "ShopScript" } },
-			{ "GameScene", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },
-			{ "GameScene2", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },
+			{ "GameScene", new[] { "GameManager1", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },   // its Option is GameManager1's GameOption
+			{ "GameScene2", new[] { "GameManager1", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },
 			{ "TimeGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "TimeGameManager", "ShopScript" } },
 			{ "BoxGameScene", new[] { "Option", "MoneyInfo", "RubyInfo", "BoxGameManager" } },
 			{ "CardScene", new[] { "Option", "MoneyInfo", "CardManager" } },
@@ -47,6 +47,7 @@ namespace Player
 			{ "DataSave.StoreSelling", new[] { "StoreSellingBoard" } },
 			{ "DataSave.GoldPinBoard", new[] { "GoldPinBoard" } },
 			{ "Tutorial", new[] { "tutoManager" } },
+			{ "TutoItem", new[] { "TutoItemmanager" } },
 			{ "HELP", new[] { "HelpLanguage" } },
 			{ "GoogleRankManager", new[] { "GoogleRank" } },
 			{ "Review", new[] { "reviewManager" } },
@@ -101,6 +102,20 @@ namespace Player
 			{ "tutoManager.fixaudioclip", 2 },
 			{ "CurrentITEM.m_CurrentItemText", 8 },
 			{ "CurrentITEM.Select_Item", 8 },
+			{ "CurrentITEM.Help_ITEM", 8 },
+			{ "SellMoney.Money", 6 },
+			{ "GameManager1.level", 3 },
+			{ "GameManager1.LevelText", 3 },
+			{ "GameManager1.DesNum", 2 },
+			{ "GameManager1.MissionObject", 4 },
+			{ "GameManager1.DesMissionCount01", 2 },
+			{ "GameManager1.DesMissionCount02", 2 },
+			{ "GameManager1.DesMissionCount03", 2 },
+			{ "GameManager1.DesMissionCount04", 2 },
+			{ "GameManager1.MissionCheck", 4 },
+			{ "GameManager1.MissionNumScaleObject", 4 },
+			{ "GameManager1.Ghost", 5 },
+			{ "GameManager1.hammer", 5 },
 			{ "ItemBoardManager.m_CurrentItemText", 8 },
 			{ "ItemBoardManager.m_ItemInfoText", 8 },
 			{ "BuyPackageITEM.RubyCountText", 2 },
@@ -147,15 +162,17 @@ namespace Player
 		{
 			"DataSave.AttendBoard", "DataSave.EventOFFBoard", "DataSave.GlobalLinkBoard", "DataSave.InventoryBoard", "DataSave.KakaoLinkBoard",
 			"DataSave.ProfileBoard", "DataSave.RankModeBoard", "DataSave.RookieBoard", "DataSave.ShopBoard", "DataSave.cStarEventBoard_", "MissionBoardManager.StageObject",
-			"CardManager.SpriteNum_A", "CardManager.SpriteNum_B",
+			"CardManager.SpriteNum_A", "CardManager.SpriteNum_B", "GameManager1.TutoManager",
+			"GameScene:GameManager1.RankGameManager", "GameScene2:GameManager1.RankGameManager",   // "Scene:Type.field": in that scene only
 		};
 
 		/// <summary>Arrays whose parts the scene names by their index ("0", "1", ...), as the game reads them back.</summary>
-		static readonly string[] Indexed = { "StoreManager.Shop", "MissionBoardManager.StageAlbum", "CardManager.CardObject" };
+		static readonly string[] Indexed = { "StoreManager.Shop", "MissionBoardManager.StageAlbum", "CardManager.CardObject", "CurrentITEM.Select_Item" };
 
 		/// <summary>Objects a scene or prefab shows from the start, by path from its root (its GameObject parts start hidden).</summary>
 		static readonly string[] Shown = { "StoreManager/DollEventObject", "RouletteManager/Roullette1", "SpecialRouletteManager/Roullette1", "RunwayMap/AirPlane",
-			"StoreManager/CouponPopup", "StoreManager/TitleCloud", "StoreManager/LEFT_UI/ROOKIE", "RookieScript/_Block0", "RookieScript/_Block1", "RookieScript/_Block2", "TimeGameManager/StartPopUp" };
+			"StoreManager/CouponPopup", "StoreManager/TitleCloud", "StoreManager/LEFT_UI/ROOKIE", "Waiting/MainObject/Dots/0", "Waiting/MainObject/Dots/1", "Waiting/MainObject/Dots/2", "RookieScript/_Block0", "RookieScript/_Block1", "RookieScript/_Block2", "TimeGameManager/StartPopUp",
+			"GameManager1/MissionObjects", "GameManager1/MissionObject0", "GameManager1/MoveCountObject" };
 
 		/// <summary>Objects a scene or prefab holds hidden from the start, by path from its root (a part found by name starts shown).</summary>
 		static readonly string[] Hidden =
@@ -254,7 +271,10 @@ namespace Player
 			MiniStageManager album = asset.GetComponent<MiniStageManager>();
 			album.m_LevelManager = n;
 			for (int i = 0; i < album.Level.Length; i++)
+			{
 				album.Level[i].gameObject.name = MonoSingleton<LevelManager>.inst.GetStageName(n * 10 + i + 1).Substring("stage".Length);
+				Setup(album.Level[i].BuyBtn, "buyevent");   // the tile's buy button
+			}
 		}
 
 		/// <summary>Wires a component just filled (at any depth) as its scene or prefab would: the Starts, On and Kids tables.</summary>
@@ -329,14 +349,17 @@ namespace Player
 			foreach (KeyValuePair<string, object> pair in Values)
 				if (pair.Key.StartsWith(name + "."))
 					c.GetType().GetField(pair.Key.Substring(name.Length + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(c, pair.Value is Func<object> make ? make() : pair.Value);
-			foreach (string field in Unset)
-				if (field.StartsWith(name + "."))
+			foreach (string entry in Unset)
+			{
+				string field = entry.Substring(entry.IndexOf(':') + 1);
+				if (field.StartsWith(name + ".") && (field == entry || entry.StartsWith(Application.loadedLevelName + ":")))
 				{
 					FieldInfo f = c.GetType().GetField(field.Substring(name.Length + 1));
 					object part = f.GetValue(c);
 					UnityEngine.Object.DestroyImmediate(part as GameObject ?? ((Component)part).gameObject);
 					f.SetValue(c, null);
 				}
+			}
 			foreach (string field in Indexed)
 				if (field.StartsWith(name + "."))
 				{

@@ -1,3 +1,4 @@
+using System.Linq;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -29,7 +30,7 @@ namespace Game.Tests
 			using (World world = new World())
 			{
 				DataSave save = Hub(world, 15);
-				int rubies = save.RubyNum();
+				int rubies = save.RubyNum(), gold = save.MoneyNum();
 				world.Run("send StoreManager.Go_BoxGame", "send SpeedScript.DisBoard", "send SpeedScript.Play", "wait 2");
 				Assert.Equal("BoxGameScene", Application.loadedLevelName);
 				Assert.Equal(1, PlayerPrefs.GetInt("SpeedBoard"));
@@ -44,10 +45,15 @@ namespace Game.Tests
 				world.Run("wait 8");
 				Assert.Equal("Store", Application.loadedLevelName);
 				Assert.Equal(rubies + 2, save.RubyNum());
+				Assert.True(save.MoneyNum() > gold && (save.MoneyNum() - gold) % 10 == 0);   // 10 gold from some boxes
 				Assert.InRange(save.BoxGameTimer, 10790, 10800);
 				Assert.True(Host.Find("BoxGame/OffState").activeSelf);
 				Assert.False(Host.Find("BoxGame/OnState").activeSelf);
 				Assert.Equal("2:59", Host.Find("BoxGame/OffState/TextMesh").GetComponent<tk2dTextMesh>().text);
+
+				save.BoxGameTimer = 2;   // the end of the three hours
+				world.Run("load Store", "wait 3");
+				Assert.True(Host.Find("BoxGame/OnState").activeSelf);
 			}
 		}
 
@@ -104,6 +110,14 @@ namespace Game.Tests
 				world.Run("send StoreManager.Go_Card", "send MemScript.Play", "wait 2");
 				Assert.Equal("CardScene", Application.loadedLevelName);
 
+				string[] looks = new string[16];
+				for (int i = 0; i < 16; i++)
+				{
+					tk2dSprite look = Host.Find("CardManager/" + i + "/D_Img").GetComponent<tk2dSprite>();
+					looks[i] = look.Collection.name + "#" + look.spriteId;
+					Assert.Contains(look.Collection.name, new[] { "DDUNG01", "DDUNG02", "DDUNG03", "DDUNG04", "DDUNG05", "DDUNG06" });   // the first 60 looks while fewer are cleared
+				}
+				Assert.Equal(8, looks.Distinct().Count());
 				world.Run("send CardManager.Btn_Start", "wait 3");
 				Assert.True(Host.Find("CardManager/15/D_Img").activeSelf);
 				world.Run("wait 5");

@@ -35,6 +35,16 @@ namespace Game.Tests
 			return world;
 		}
 
+		/// <summary>From the hub of a new player (link popups closed) through the tutorial into the first level.</summary>
+		static void ToFirstLevel(World world)
+		{
+			world.Run("back", "wait 1", "back", "wait 2");
+			for (int i = 0; i < 11; i++)
+				world.Run("send tutoManager.Next", "wait 9");
+			world.Run("send StoreManager.Btn_BuyStage", "wait 5");
+			Assert.Equal("GameScene", Application.loadedLevelName);
+		}
+
 		[Fact]
 		public void SignedInPlayerSeesFriendsOnTheMapTakesARubyAndAnswersAnAsk()
 		{
@@ -164,6 +174,63 @@ namespace Game.Tests
 				world.Run("wait 2", "send AdmobManager.AdmobInterstitial", "wait 1", "send AdmobManager.BannerOn");
 				Assert.Equal(2, world.Log.Count(l => l == "[AdMob] interstitial show"));
 				Assert.Equal("[AdMob] banner hide", world.Log.Last(l => l.StartsWith("[AdMob] banner")));
+			}
+		}
+
+		[Fact]
+		public void RewardedAdInALevelGivesTheCheeseItemAndRetriesTheLevel()
+		{
+			using (World world = Online())
+			{
+				ToFirstLevel(world);
+				string board = Host.Run("board");
+				world.Run("click ADVIEWITEM(Clone)/MainBoard", "send ADVIEWITEM.PlayAdButton", "click ADVIEWITEM(Clone)/MainBoard");
+				Assert.True(MonoSingleton<GameManager1>.inst.ADViewITEM);
+				world.Run("touch 3 3", "wait 3");
+				Assert.False(MonoSingleton<GameManager1>.inst.ADViewITEM);
+				Assert.NotEqual(board, Host.Run("board"));
+				Assert.False(Host.Find("ADVIEWITEM(Clone)/MainBoard").activeSelf);
+
+				MonoSingleton<GameManager1>.inst.GameOver();
+				world.Run("wait 2", "send GameManager1.BtnReByAD", "wait 3");
+				Assert.Contains("[Adbrix] buy AD_RETRY_SUCCESS", world.Log);
+				Assert.Equal(2, world.Log.Count(l => l == "[scene] GameScene"));
+			}
+		}
+
+		[Fact]
+		public void RewardedAdsCancelledWithoutANetworkGiveNothing()
+		{
+			using (World world = Online())
+			{
+				ToFirstLevel(world);
+				MonoSingleton<GameManager1>.inst.GameOver();
+				world.Run("wait 2");
+				Assert.True(MonoSingleton<GameManager1>.inst.ADRetryBoard.activeSelf);
+				Engine.Offline = true;
+				world.Run("send GameManager1.BtnReByAD", "wait 3");
+				Assert.Contains("[Adbrix] buy AD_RETRY_CANCEL", world.Log);
+				Assert.False(MonoSingleton<GameManager1>.inst.ADRetryBoard.activeSelf);
+				Assert.True(MonoSingleton<GameManager1>.inst.FailBoard.activeSelf);
+
+				world.Run("click ADVIEWITEM(Clone)/MainBoard", "send ADVIEWITEM.PlayAdButton");
+				Assert.Contains("[Adbrix] buy ADITEM_AD_CANCEL", world.Log);
+				Assert.False(Host.Find("ADVIEWITEM(Clone)/MainBoard").activeSelf);
+				Assert.False(MonoSingleton<GameManager1>.inst.ADViewITEM);
+			}
+		}
+
+		[Fact]
+		public void ClearedLevelReportsTheScoreAndAddsDollPoints()
+		{
+			using (World world = Online(SystemLanguage.Korean))
+			{
+				ToFirstLevel(world);
+				MonoSingleton<GameManager1>.inst.StartCoroutine("SuccessBoardOn");
+				world.Run("wait 5", "send GameManager1.SellCloth", "wait 8");
+				Assert.Equal("Store", Application.loadedLevelName);
+				Assert.Contains("[PlayGames] score 1 to YOUR_RANK_LEADERBOARD_ID", world.Log);
+				Assert.Equal(5, PlayerPrefs.GetInt("DollEventPoint"));
 			}
 		}
 

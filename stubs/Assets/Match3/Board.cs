@@ -4,7 +4,7 @@ using UnityEngine;
 public class Board {
 
 	public GameManager gm;
-	public int[] arrayRef;      // x, y
+	public int[] arrayRef;      // x, y (y = 0 is the bottom row)
 	public Vector3 position;    // world position of the cell
 	public GamePiece piece;     // null when the cell is empty
 	public BoardPanel panel;    // always present
@@ -21,20 +21,19 @@ public class Board {
 		panel = new BoardPanel(this, pnd);
 	}
 
-	// at game start an empty cell that can be filled gets a piece
+	// at game start an empty cell that can be filled gets a piece that makes no match
 	public void init() {
-		if (!isFilled && panel.pnd.isFillable(panel)) spawnPiece();
+		if (!isFilled && panel.pnd.isFillable(panel)) spawnPiece(true);
 	}
 
-	// a piece type that wants this cell spawns; otherwise a normal piece of a random colour
-	public void spawnPiece() {
-		if (gm.pieceTypes == null || gm.pieceTypes.Length == 0) return;
+	// a piece type that wants this cell spawns; otherwise a plain piece of one of the level's colours
+	public void spawnPiece(bool noMatch = false) {
 		PieceDefinition pd = null;
 		for (int i = 1; i < gm.pieceTypes.Length && pd == null; i++) {
 			if (gm.pieceTypes[i] != null) pd = gm.pieceTypes[i].chanceToSpawnThis(arrayRef[0], arrayRef[1]);
 		}
 		if (pd == null) pd = gm.pieceTypes[0];
-		piece = new GamePiece(this, pd, Random.Range(0, gm.NumOfActiveType));
+		piece = new GamePiece(this, pd, pd == gm.pieceTypes[0] ? gm.colourFor(this, noMatch) : 0);
 		pd.onPieceCreated(piece);
 	}
 
@@ -45,24 +44,33 @@ public class Board {
 		pd.onPieceCreated(piece);
 	}
 
-	// the panel takes one hit; a destructible panel with no durability left becomes the basic panel
+	// a direct hit on the panel (a piece destroyed on it, a booster on a lock)
 	public void panelHit() {
+		if (!panel.pnd.isDestructible(panel)) return;
 		panel.durability--;
 		panel.pnd.playAudioVisuals(panel);
-		if (panel.durability < 0) {
-			if (panel.pnd.isDestructible(panel)) panel.pnd = gm.panelTypes[0];
-			panel.durability = 0;
-		}
+		gm.panelDamaged(this);
+	}
+
+	// a piece destroyed beside this cell
+	public void splash() {
+		if (panel.pnd.splashDamage(panel)) gm.panelDamaged(this);
 	}
 
 	public bool destroyPiece(int scoreValue) {
 		if (piece == null || !piece.pd.isDestructible) return false;
-		GamePiece gp = piece;
-		piece = null;
-		gp.pd.onPieceDestroyed(gp);
-		Object.Destroy(gp.thisPiece);
+		removePiece(true);
 		gm.addScore(scoreValue);
 		return true;
+	}
+
+	// the piece leaves the board; with hooks its definition hears that it was destroyed
+	public GamePiece removePiece(bool hooks) {
+		GamePiece gp = piece;
+		piece = null;
+		if (hooks) gp.pd.onPieceDestroyed(gp);
+		Object.Destroy(gp.thisPiece);
+		return gp;
 	}
 
 	public void swapWith(Board other) {

@@ -1,4 +1,4 @@
-// Stand-in for the match-three framework's winning conditions: goals, allowed moves and the level timer.
+// Stand-in for the match-three framework's winning conditions: the kind of game, allowed moves, treasures and the level timer.
 using UnityEngine;
 using System.Collections.Generic;
 
@@ -36,6 +36,7 @@ public class WinningConditions : MonoBehaviour {
 		if (isTimerGame) TimerGameStart();
 	}
 
+	// the clock runs in game time; at zero the board stops and the scene's manager takes the result
 	void Update() {
 		if (!timerRunning || timerPaused) return;
 		fRemainTime_ = Mathf.Max(0f, fRemainTime_ - Time.deltaTime);
@@ -48,5 +49,9 @@ public class WinningConditions : MonoBehaviour {
 			gm.isGameOver = true;
 			gm.canMove = false;
 		}
+		GameManager1 level = Object.FindObjectOfType<GameManager1>();
+		TimeGameManager timeGame = Object.FindObjectOfType<TimeGameManager>();
+		if (level != null) level.GameSuccess();
+		if (timeGame != null) timeGame.GameSuccess();
 	}
 }
