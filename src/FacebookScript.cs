@@ -34,6 +34,10 @@ public class FacebookScript : MonoBehaviour
 		if (!FB.IsInitialized) {
 			FB.Init(null);
 		}
+		// 로그인하지 않았으면 친구도 없음
+		if (!FB.IsLoggedIn) {
+			cFriendInfoList_.Clear();
+		}
 	}
 
 	// 친구 목록 (id, name, score = 클리어 레벨)

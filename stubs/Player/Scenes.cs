@@ -19,7 +19,7 @@ namespace Player
 			{ "Store", new[] { "MoneyInfo", "GoldPinInfo", "StoreManager+FacebookScript", "KakaoLinkManager", "GlobalLinkManager", "EventOffManager", "StarEventScript", "StarEventResultScript", "BoxGame", "SwimGame", "RoulletBtn", "OneAdayManager", "RankModeScript", "RankGame",
 				"RubyInfo", "CurrentITEM", "Option", "ShopScript", "AttendScript", "InventoryScript", "RookieScript", "ProfileScript", "DailyRubyScript", "LEFT_UI/ROOKIE" } },
 			{ "RankGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "GameManager1", "ShopScript" } },
-			{ "GameScene", new[] { "GameManager1", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },   // its Option is GameManager1's GameOption
+			{ "GameScene", new[] { "GameManager1", "GameRoleTuto", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },   // its Option is GameManager1's GameOption
 			{ "GameScene2", new[] { "GameManager1", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },
 			{ "TimeGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "TimeGameManager", "ShopScript" } },
 			{ "BoxGameScene", new[] { "Option", "MoneyInfo", "RubyInfo", "BoxGameManager" } },

@@ -18,11 +18,12 @@ namespace Game.Tests
 			world.Run("wait 1");
 		}
 
-		/// <summary>A new player from the title into the hub, up to the tutorial.</summary>
-		static DataSave NewPlayer(World world)
+		/// <summary>A new player from the title into the hub, up to the tutorial (in a new app process: the once-a-run statics cleared).</summary>
+		internal static DataSave NewPlayer(World world)
 		{
 			foreach (Type type in new[] { typeof(KakaoLinkManager), typeof(GlobalLinkManager) })
 				type.GetField("_bShow", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+			FacebookScript.cFriendInfoList_.Clear();
 			world.Start();
 			world.PlayStory();
 			StartUp(world);
@@ -41,7 +42,7 @@ namespace Game.Tests
 			return MonoSingleton<DataSave>.inst;
 		}
 
-		static bool Shown(string path)
+		internal static bool Shown(string path)
 		{
 			GameObject go = Engine.FindPath(path);
 			return go != null && go.activeInHierarchy;

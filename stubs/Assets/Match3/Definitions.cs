@@ -53,7 +53,7 @@ public class ColorPiece : PieceDefinition {
 	}
 }
 
-// a treasure of the level's goals comes in at the top, one on the board at a time, until all of its kind are out;
+// a treasure of the level's goals comes in at the top (on a plain cell), one on the board at a time, until all of its kind are out;
 // it cannot be destroyed, only collected on a goal cell (LevelManager.TreasureGoal)
 public class TreasurePiece : PieceDefinition {
 
@@ -65,7 +65,7 @@ public class TreasurePiece : PieceDefinition {
 	}
 
 	public override PieceDefinition chanceToSpawnThis(int x, int y) {
-		if (y != gm.boardHeight - 1) return null;
+		if (y != gm.boardHeight - 1 || gm.board[x, y].panel.pnd != gm.panelTypes[0]) return null;
 		foreach (Board b in gm.board) {
 			if (b.piece != null && b.piece.pd == this) return null;
 		}

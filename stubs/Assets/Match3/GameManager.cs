@@ -41,7 +41,11 @@ public class GameManager : MonoBehaviour {
 			row.horizontal = true;
 			pieceTypes = new PieceDefinition[] { gameObject.AddComponent<SealPiece>(), row, column, gameObject.AddComponent<TreasurePiece>(), gameObject.AddComponent<ColorPiece>(), gameObject.AddComponent<DustPiece>() };
 			pieceTypes[0].skin = new GameObject[6];
-			for (int i = 0; i < 6; i++) pieceTypes[0].skin[i] = Part("skin" + i);
+			for (int i = 0; i < 6; i++) {
+				pieceTypes[0].skin[i] = Part("skin" + i);   // the look of colour i
+				tk2dSprite look = pieceTypes[0].skin[i].AddComponent<tk2dSprite>();
+				look.spriteId = look.GetSpriteIdByName("piece" + i);
+			}
 		}
 		if (panelTypes == null || panelTypes.Length == 0) {
 			panelTypes = new PanelDefinition[] { gameObject.AddComponent<PanelDefinition>(), gameObject.AddComponent<RockPanel>(), gameObject.AddComponent<EmptyPanel>(), gameObject.AddComponent<IcePanel>(), gameObject.AddComponent<LockedPanel>() };
@@ -272,7 +276,10 @@ public class GameManager : MonoBehaviour {
 				}
 				w++;
 			}
-			for (; w < cells.Count; w++, moved = true) cells[w].spawnPiece();
+			for (; w < cells.Count; w++) {
+				cells[w].spawnPiece();
+				moved = true;
+			}
 		}
 		if (lm == null) return moved;
 		foreach (Vector2 g in lm.TreasureGoal) {
