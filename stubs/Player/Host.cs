@@ -19,6 +19,7 @@ namespace Player
 			Engine.PrefabBuilder = Scenes.BuildPrefab;
 			Engine.Filled = Scenes.Wire;
 			Engine.Reset();
+			DirectTapPluginAndroid.FinishScreen.Showing = false;
 			Engine.LoadScene(scene);
 			Engine.Frame();
 		}
@@ -77,7 +78,10 @@ namespace Player
 				Application.Quit();
 				return string.Empty;
 			case "alert":
-				EtceteraAndroid.AnswerAlert(rest);
+				if (DirectTapPluginAndroid.FinishScreen.Showing)
+					DirectTapPluginAndroid.FinishScreen.Answer(rest);
+				else
+					EtceteraAndroid.AnswerAlert(rest);
 				Engine.Frame();
 				return string.Empty;
 			case "show":

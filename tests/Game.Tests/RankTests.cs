@@ -16,7 +16,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>A player past the hub's tutorial, with a profile and <paramref name="gold"/>, in the hub.</summary>
-		static DataSave Hub(World world, int gold = 0, bool profile = true)
+		static DataSave Hub(World world, int gold = 0, bool profile = true, string name = "Alice")
 		{
 			world.Start("Store");
 			DataSave save = MonoSingleton<DataSave>.inst;
@@ -27,7 +27,7 @@ namespace Game.Tests
 			{
 				PlayerPrefs.SetInt("ProfileFaceSet", 1);
 				PlayerPrefs.SetInt("ProfileNameSet", 1);
-				PlayerPrefs.SetString("ProfileName", BraroRa.Utils.Base64UrlEncode(System.Text.Encoding.UTF8.GetBytes("Alice")));
+				PlayerPrefs.SetString("ProfileName", BraroRa.Utils.Base64UrlEncode(System.Text.Encoding.UTF8.GetBytes(name)));
 				PlayerPrefs.SetString("ProfileFace", "default/fc003");
 			}
 			world.Run("quit");
@@ -44,12 +44,25 @@ namespace Game.Tests
 			return MonoSingleton<GameManager1>.inst.RankGameManager;
 		}
 
+		/// <summary>A finger on the board: the swap it offers every <paramref name="every"/> seconds, for that many seconds.</summary>
+		static void Play(World world, float seconds, float every = 0.6f)
+		{
+			for (float t = 0; t < seconds; t += every)
+			{
+				int[] move = UnityEngine.Object.FindObjectOfType<GameManager>().findMove();
+				if (move != null)
+					world.Run(string.Format("swap {0} {1} {2} {3}", move[0], move[1], move[2], move[3]));
+				world.Run("wait " + every.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			}
+		}
+
 		static string Text(string path)
 		{
 			return Host.Find(path).GetComponent<SysFontText>().Text;
 		}
 
 		const string Start = "GameManager1/RankGameManager/StartPopup/MainObject/";
+		const string End = "GameManager1/RankGameManager/EndPopup/MainObject/";
 
 		/// <summary>A score on the server, as a game on another phone (or an earlier day) sent it.</summary>
 		static void Submit(string udid, int day, int score)
@@ -110,6 +123,63 @@ namespace Game.Tests
 				world.Run("wait 2", "send RankModeScript.OpenButtonClicked", "wait 1");
 				Assert.True(Host.Find("RankModeScript/VersionPopup").activeSelf);
 				Assert.False(Host.Find("RankModeScript/MainObject").activeSelf);
+			}
+		}
+
+		[Fact]
+		public void TwoPhonesPlayTimeModeAndBothSeeTheScoresInOrderAndTheNextPlayCostsMore()
+		{
+			using (World world = new World(offline: false))
+			{
+				world.StartServer().Clock = From(new DateTime(2015, 3, 9, 12, 0, 0, DateTimeKind.Utc));
+				DataSave save = Hub(world, gold: 5000);
+				string alice = SystemInfo.deviceUniqueIdentifier;
+				Enter(world);
+				world.Run("send RankGameManager.StartPopupStartButtonClicked", "wait 2");
+				Assert.Equal(3000, save.MoneyNum());
+				Assert.Equal(1, PlayerPrefs.GetInt("eTimePlayCount"));
+				world.Run("wait 4");
+				Play(world, 61);
+				world.Run("wait 2");
+				int first = MonoSingleton<GameManager1>.inst.gm.score;
+				Assert.True(first > 0);
+				Assert.True(Host.Find(End.TrimEnd('/')).activeSelf);
+				Assert.True(Host.Find(End + "NewRecord").activeSelf);
+				Assert.Equal("1", Text(End + "MyRank/Rank/Text"));
+				Assert.Equal(first.ToString(), Text(End + "RankerList/1/Score/Text"));
+				Assert.Equal("3000", Text(End + "RetryButton/Gold/Text"));
+				JsonNode sent = world.Server.Snapshot()["rankings"][BraroRa.Time.GetDayCode(save.GetCurUTCTime()).ToString()]["0"][alice];
+				Assert.Equal(first, (long)sent["score"]);
+				Assert.Equal("0,0,0,0,0,0,0,0", (string)sent["UsedItem"]);
+
+				world.Run("quit");
+				Engine.DataPath = System.IO.Path.Combine(world.Data, "bob");
+				save = Hub(world, gold: 5000, name: "Bob");
+				Enter(world);
+				world.Run("send RankGameManager.StartPopupStartButtonClicked", "wait 6");
+				Play(world, 61, 1.5f);
+				world.Run("wait 2");
+				int second = MonoSingleton<GameManager1>.inst.gm.score;
+				Assert.NotEqual(first, second);
+				string[] order = first > second ? new[] { first.ToString(), second.ToString() } : new[] { second.ToString(), first.ToString() };
+				Assert.Equal(order, new[] { Text(End + "RankerList/1/Score/Text"), Text(End + "RankerList/2/Score/Text") });
+				Assert.Equal(first > second ? "2" : "1", Text(End + "MyRank/Rank/Text"));
+
+				world.Run("send RankGameManager.EndPopupRetryButtonClicked", "wait 2");
+				Assert.Equal(0, save.MoneyNum());
+				Assert.Equal("RankGame", Application.loadedLevelName);
+				Assert.False(Host.Find(Start.TrimEnd('/')).activeSelf);
+				world.Run("wait 4");
+				Assert.True(MonoSingleton<GameManager1>.inst.RankGameStart);
+
+				world.Run("quit");
+				Engine.DataPath = world.Data;
+				world.Start("Store");
+				world.Run("wait 2");
+				Enter(world);
+				Assert.Equal(order, new[] { Text(Start + "RankerList/1/Score/Text"), Text(Start + "RankerList/2/Score/Text") });
+				Assert.Equal(first.ToString(), Text(Start + "MyRank/Score/Text"));
+				Assert.Equal("3000", Text(Start + "StartButton/Gold/Text"));
 			}
 		}
 

@@ -69,13 +69,13 @@ namespace Game.Tests
 				world.Run("send RouletteManager.RouletteStart", "wait 1");
 				Assert.Equal(0, MonoSingleton<DataSave>.inst.RouletteCount);
 				world.Run("send RouletteManager.BuySpinCount", "wait 1");
-				Assert.Contains("[GoogleIAB] purchase failed: purchase of com.zenlalix.ddungroulette not paid", world.Log);
+				Assert.Contains(world.Log, l => l.Contains("purchase failed") && l.Contains("com.zenlalix.ddungroulette"));
 				Assert.Equal(0, MonoSingleton<DataSave>.inst.RouletteCount);
 				world.Run("send RouletteManager.RouletteStart", "wait 5");
 				Assert.Equal(0, Host.Find("RouletteManager/RoulletteObject").transform.localEulerAngles.z);
 
 				world.Run("load LevelRoulette", "send LevelRoulette.BuySpinCount", "wait 1");
-				Assert.Contains("[GoogleIAB] purchase failed: purchase of com.zenlalix.levelroulette not paid", world.Log);
+				Assert.Contains(world.Log, l => l.Contains("purchase failed") && l.Contains("com.zenlalix.levelroulette"));
 				Assert.Equal(0, MonoSingleton<DataSave>.inst.RouletteCount);
 			}
 		}

@@ -297,6 +297,22 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void OnlineTheBackKeyOnAnEmptyHubShowsTheQuitScreenWhoseExitQuits()
+		{
+			using (World world = new World(offline: false))
+			{
+				world.StartServer();
+				Returning(world);
+				world.Run("send AttendScript.OnRewardPopupClicked", "wait 2", "back", "wait 2");
+				world.Run("back");
+				Assert.Contains(world.Log, line => line.StartsWith("[DirectTap] finish screen"));
+				Assert.False(Engine.QuitRequested);
+				world.Run("alert Exit");
+				Assert.True(Engine.QuitRequested);
+			}
+		}
+
+		[Fact]
 		public void GoldBuysAPinThePinOpensItsLockAndLeftoverPinsTurnIntoRubiesOnce()
 		{
 			using (World world = new World())

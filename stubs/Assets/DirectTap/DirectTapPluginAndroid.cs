@@ -1,4 +1,4 @@
-// Stand-in for the DirectTap Android ad plugin: the quit screen and the icon ad are logged, nothing is shown.
+// Stand-in for the DirectTap Android ad plugin: the quit screen waits for its Exit or Cancel button (the Player's `alert`); the icon ad is logged.
 using UnityEngine;
 
 public static class DirectTapPluginAndroid {
@@ -18,8 +18,19 @@ public static class DirectTapPluginAndroid {
 			return this;
 		}
 
+		// the quit screen on show; its Exit button quits the app, as the plugin does
+		public static bool Showing;
+
 		public void Show() {
-			Debug.Log("[DirectTap] finish screen" + (noWait ? " (no wait)" : string.Empty));
+			Showing = true;
+			Debug.Log("[DirectTap] finish screen" + (noWait ? " (no wait)" : string.Empty) + " [Exit] [Cancel]");
+		}
+
+		public static void Answer(string button) {
+			Showing = false;
+			Debug.Log("[DirectTap] finish screen: " + button);
+			if (button == "Exit")
+				Application.Quit();
 		}
 	}
 
