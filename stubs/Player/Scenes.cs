@@ -62,6 +62,7 @@ namespace Player
 			{ "BoxGameManager.pf_Ice", new[] { "IceEvent btn_Box=@" } },
 			{ "StoreManager.CouponPopup", new[] { "CouponScript" } },
 			{ "TimeGameManager.RewardBoard", new[] { "RankingBonus" } },
+			{ "GameManager1.TimeObject", new[] { "TimeGameTimer wc=@/gm" } },
 			{ "StoreManager.NewYearEvent", new[] { "newYear" } },
 			{ "BRUBY", new[] { "newYearBonus" } },
 			{ "BGOLD", new[] { "newYearBonus" } },
@@ -128,6 +129,7 @@ namespace Player
 			{ "TimeGameManager.Point", 5 },
 			{ "TimeGameManager.Ghost", 5 },
 			{ "TimeGameManager.hammer", 5 },
+			{ "TimeGameTimer.Timer", 3 },
 			{ "TimeGameScore.ScoreSprite", 5 },
 			{ "TImeGameSpriteTime.Timer", 6 },
 			{ "RankingBonus.GoldCount", 5 },
@@ -171,7 +173,7 @@ namespace Player
 
 		/// <summary>Objects a scene or prefab shows from the start, by path from its root (its GameObject parts start hidden).</summary>
 		static readonly string[] Shown = { "StoreManager/DollEventObject", "RouletteManager/Roullette1", "SpecialRouletteManager/Roullette1", "RunwayMap/AirPlane",
-			"StoreManager/CouponPopup", "StoreManager/TitleCloud", "StoreManager/LEFT_UI/ROOKIE", "Waiting/MainObject/Dots/0", "Waiting/MainObject/Dots/1", "Waiting/MainObject/Dots/2", "RookieScript/_Block0", "RookieScript/_Block1", "RookieScript/_Block2", "TimeGameManager/StartPopUp",
+			"StoreManager/CouponPopup", "StoreManager/TitleCloud", "StoreManager/LEFT_UI/ROOKIE", "Waiting/MainObject/Dots/0", "Waiting/MainObject/Dots/1", "Waiting/MainObject/Dots/2", "RookieScript/_Block0", "RookieScript/_Block1", "RookieScript/_Block2", "TimeGameManager/StartPopUp", "TimeGameManager/RewardBoard/RankNum", "TimeGameManager/RewardBoard/BtnBonus",
 			"GameManager1/MissionObjects", "GameManager1/MissionObject0", "GameManager1/MoveCountObject" };
 
 		/// <summary>Objects a scene or prefab holds hidden from the start, by path from its root (a part found by name starts shown).</summary>
@@ -216,11 +218,13 @@ namespace Player
 			{ "ContentsScipts.GrayCoin", true }, { "tutoManager.TextBoard", true },
 		};
 
-		/// <summary>Components that live on another part of their owner ("Type.field" -> the field naming that part), not on a child of their own.</summary>
+		/// <summary>Components that live on another part of their owner ("Type.field" -> the field naming that part, then any "field=value"), not on a child of their own.</summary>
 		static readonly Dictionary<string, string> On = new Dictionary<string, string>
 		{
 			{ "ShopManager.StoreSellTime", "Timer" },
-			{ "TimeGameManager.wc", "gm" },
+			{ "TimeGameManager.wc", "gm isTimerGame=true" },
+			{ "TimeGameManager.StartTimer", "StartPopUp/REPLAYBoard/StartTimer" },
+			{ "TimeGameManager.EndTimer", "EndPopUp/EndTimer" },
 		};
 
 		/// <summary>A child each part of an array holds first ("Type.field" -> child name), as the game reads it with GetChild(0).</summary>
@@ -292,10 +296,13 @@ namespace Player
 						(value as GameObject ?? ((Component)value).gameObject).SetActive(shown);
 					if (On.TryGetValue(key, out string host) && value is Component part)
 					{
-						GameObject to = Part(c, host);
+						string[] words = host.Split(' ');
+						GameObject to = Part(c, words[0]);
 						if (part.gameObject == to)
 							continue;
 						Component moved = to.GetComponent(f.FieldType) ?? to.AddComponent(f.FieldType);
+						for (int i = 1; i < words.Length; i++)
+							Set(moved, words[i]);
 						Engine.Fill(moved);
 						f.SetValue(c, moved);
 						UnityEngine.Object.DestroyImmediate(part.gameObject);
@@ -379,7 +386,7 @@ namespace Player
 					go.transform.Find(path.Substring(go.name.Length + 1)).gameObject.SetActive(false);
 		}
 
-		/// <summary>"field=value": "@path" is the part at that path from c's object (its behaviour of the field's type, made and
+		/// <summary>"field=value": "@path" is the part at that path from c's object ("@/path": from its root) (its behaviour of the field's type, made and
 		/// filled if missing); a sprite field's value is its sprite's name, on a child named after the field.</summary>
 		static void Set(Component c, string word)
 		{
@@ -388,7 +395,7 @@ namespace Player
 			object v = value;
 			if (value.StartsWith("@") || typeof(tk2dBaseSprite).IsAssignableFrom(f.FieldType))
 			{
-				GameObject part = c.transform.Find(value.StartsWith("@") ? value.Substring(1) : key).gameObject;
+				GameObject part = (value.StartsWith("@/") ? c.transform.root : c.transform).Find(value.StartsWith("@") ? value.TrimStart('@', '/') : key).gameObject;
 				Component got = f.FieldType == typeof(GameObject) ? null : part.GetComponent(f.FieldType);
 				if (got == null && f.FieldType != typeof(GameObject))
 					Engine.Fill(got = part.AddComponent(f.FieldType));

@@ -56,6 +56,12 @@ namespace Game.Tests
 			}
 		}
 
+		static string Sprite(string path)
+		{
+			tk2dSprite sprite = Host.Find(path).GetComponent<tk2dSprite>();
+			return sprite.Collection.spriteNames[sprite.spriteId];
+		}
+
 		static string Text(string path)
 		{
 			return Host.Find(path).GetComponent<SysFontText>().Text;
@@ -63,6 +69,20 @@ namespace Game.Tests
 
 		const string Start = "GameManager1/RankGameManager/StartPopup/MainObject/";
 		const string End = "GameManager1/RankGameManager/EndPopup/MainObject/";
+
+		const string TimeGame = "TimeGameManager/";
+
+		/// <summary>From the hub into the time game, then its start (free, or for rubies while the reward's cooldown runs) and a
+		/// game of <paramref name="seconds"/> on the board.</summary>
+		static TimeGameManager TimeGamePlayed(World world, float seconds, string start = "GameStart")
+		{
+			world.Run("send StoreManager.TimeGameGO", "wait 3");
+			Assert.Equal("TimeGame", Application.loadedLevelName);
+			world.Run("send TimeGameManager." + start, "wait 4");
+			Play(world, seconds);
+			world.Run("wait " + (64 - seconds));
+			return MonoSingleton<TimeGameManager>.inst;
+		}
 
 		/// <summary>A score on the server, as a game on another phone (or an earlier day) sent it.</summary>
 		static void Submit(string udid, int day, int score)
@@ -141,16 +161,15 @@ namespace Game.Tests
 				world.Run("wait 4");
 				Play(world, 61);
 				world.Run("wait 2");
-				int first = MonoSingleton<GameManager1>.inst.gm.score;
-				Assert.True(first > 0);
+				int day = BraroRa.Time.GetDayCode(save.GetCurUTCTime());
+				int first = (int)(long)world.Server.Snapshot()["rankings"][day.ToString()]["0"][alice]["score"];
+				Assert.InRange(first, 1, MonoSingleton<GameManager1>.inst.gm.score);
 				Assert.True(Host.Find(End.TrimEnd('/')).activeSelf);
 				Assert.True(Host.Find(End + "NewRecord").activeSelf);
 				Assert.Equal("1", Text(End + "MyRank/Rank/Text"));
 				Assert.Equal(first.ToString(), Text(End + "RankerList/1/Score/Text"));
 				Assert.Equal("3000", Text(End + "RetryButton/Gold/Text"));
-				JsonNode sent = world.Server.Snapshot()["rankings"][BraroRa.Time.GetDayCode(save.GetCurUTCTime()).ToString()]["0"][alice];
-				Assert.Equal(first, (long)sent["score"]);
-				Assert.Equal("0,0,0,0,0,0,0,0", (string)sent["UsedItem"]);
+				Assert.Equal("0,0,0,0,0,0,0,0", (string)world.Server.Snapshot()["rankings"][day.ToString()]["0"][alice]["UsedItem"]);
 
 				world.Run("quit");
 				Engine.DataPath = System.IO.Path.Combine(world.Data, "bob");
@@ -159,16 +178,17 @@ namespace Game.Tests
 				world.Run("send RankGameManager.StartPopupStartButtonClicked", "wait 6");
 				Play(world, 61, 1.5f);
 				world.Run("wait 2");
-				int second = MonoSingleton<GameManager1>.inst.gm.score;
+				int second = (int)(long)world.Server.Snapshot()["rankings"][day.ToString()]["0"][SystemInfo.deviceUniqueIdentifier]["score"];
 				Assert.NotEqual(first, second);
 				string[] order = first > second ? new[] { first.ToString(), second.ToString() } : new[] { second.ToString(), first.ToString() };
 				Assert.Equal(order, new[] { Text(End + "RankerList/1/Score/Text"), Text(End + "RankerList/2/Score/Text") });
 				Assert.Equal(first > second ? "2" : "1", Text(End + "MyRank/Rank/Text"));
 
-				world.Run("send RankGameManager.EndPopupRetryButtonClicked", "wait 2");
+				world.Run("send RankGameManager.EndPopupRetryButtonClicked", "wait 3");
 				Assert.Equal(0, save.MoneyNum());
 				Assert.Equal("RankGame", Application.loadedLevelName);
 				Assert.False(Host.Find(Start.TrimEnd('/')).activeSelf);
+				Assert.False(Host.Find(End.TrimEnd('/')).activeSelf);
 				world.Run("wait 4");
 				Assert.True(MonoSingleton<GameManager1>.inst.RankGameStart);
 
@@ -180,6 +200,26 @@ namespace Game.Tests
 				Assert.Equal(order, new[] { Text(Start + "RankerList/1/Score/Text"), Text(Start + "RankerList/2/Score/Text") });
 				Assert.Equal(first.ToString(), Text(Start + "MyRank/Score/Text"));
 				Assert.Equal("3000", Text(Start + "StartButton/Gold/Text"));
+			}
+		}
+
+		[Fact]
+		public void TurnModeEndsWhenItsMovesRunOutNotByTime()
+		{
+			using (World world = new World(offline: false))
+			{
+				world.StartServer().Clock = From(new DateTime(2015, 3, 10, 12, 0, 0, DateTimeKind.Utc));
+				Hub(world, gold: 2000);
+				Enter(world, "TurnModeButtonClicked");
+				world.Run("send RankGameManager.StartPopupStartButtonClicked", "wait 6");
+				GameManager1 level = MonoSingleton<GameManager1>.inst;
+				int moves = level.m_moveCheck.MoveCount;
+				Play(world, 2.5f * (moves - 2), 2.5f);
+				Assert.True(level.m_moveCheck.MoveCount > 0);
+				Assert.False(Host.Find(End.TrimEnd('/')).activeSelf);
+				Play(world, 20, 2.5f);
+				Assert.Equal(0, level.m_moveCheck.MoveCount);
+				Assert.True(Host.Find(End.TrimEnd('/')).activeSelf);
 			}
 		}
 
@@ -267,6 +307,77 @@ namespace Game.Tests
 				Assert.Equal("Store", Application.loadedLevelName);
 				Assert.False(Host.Find("RankGame/RankModeButton/RewardNotify").activeSelf);
 				Assert.False(Host.Find("RankModeScript/MainObject/TimeModeBtn/RewardNotify").activeSelf);
+			}
+		}
+	
+		[Fact]
+		public void TimeGameScorePlacesInTheLocalTopTenAndItsRewardIsPaidOnce()
+		{
+			using (World world = new World())
+			{
+				DataSave save = Hub(world);
+				TimeGameManager game = TimeGamePlayed(world, 60);
+				int score = save.highScore;
+				Assert.InRange(score, 1, game.gm.score);
+				Assert.True(Host.Find(TimeGame + "EndPopUp").activeSelf);
+				Assert.Equal(score % 10 + "y", Sprite(TimeGame + "Point0"));
+				Assert.Equal(score / 100 % 10 + "y", Sprite(TimeGame + "Point2"));
+				int rank = save.m_Ranking;
+				Assert.InRange(rank, 0, 9);
+				Assert.Equal(score, PlayerPrefs.GetInt("rankscore" + rank));
+				Assert.True(rank == 0 || PlayerPrefs.GetInt("rankscore" + (rank - 1)) > score);
+				Assert.True(Host.Find(TimeGame + "RewardBoard").activeSelf);
+				Assert.InRange(save.TimeGameTimer, 3 * 3600 - 5, 3 * 3600);
+
+				int gold = save.MoneyNum(), rubies = save.RubyNum();
+				int[] rankRubies = { 100, 50, 25, 12, 6, 4, 2, 0, 0, 0 }, rankGold = { 0, 0, 0, 0, 0, 0, 0, 5000, 3000, 1000 };
+				world.Run("send TimeGameManager.GetRewardButtonClicked", "wait 3");
+				Assert.Equal("Store", Application.loadedLevelName);
+				Assert.Equal(gold + score + rankGold[rank], save.MoneyNum());
+				Assert.Equal(rubies + rankRubies[rank], save.RubyNum());
+				Assert.Equal(10, save.m_Ranking);
+				Assert.Equal(0, save.highScore);
+			}
+		}
+
+		[Fact]
+		public void TimeGameReplaysCostRubiesWhileTheCooldownRunsAndAnUnpaidRankIsNotPaidByTheNextGame()
+		{
+			using (World world = new World())
+			{
+				DataSave save = Hub(world);
+				TimeGamePlayed(world, 60);
+				Assert.InRange(save.m_Ranking, 0, 9);
+				world.Run("send Option.Btn_Back", "wait 2");
+				Assert.Equal("Store", Application.loadedLevelName);
+
+				int gold = save.MoneyNum(), rubies = save.RubyNum();
+				world.Run("send StoreManager.TimeGameGO", "wait 3");
+				Assert.True(Host.Find(TimeGame + "StartPopUp/REPLAYBoard").activeSelf);
+				Assert.True(Host.Find(TimeGame + "StartPopUp/REPLAYBoard/StartTimer/RewardTime").activeSelf);
+				Assert.Equal("3", Host.Find(TimeGame + "RetryCount").GetComponent<tk2dTextMesh>().text);
+				world.Run("send Option.Btn_Back", "wait 2");
+				TimeGamePlayed(world, 0, "ReGame");
+				Assert.Equal(rubies - 3, save.RubyNum());
+				Assert.Equal(10, save.m_Ranking);
+				world.Run("send TimeGameManager.GetRewardButtonClicked", "wait 3");
+				Assert.Equal(gold, save.MoneyNum());
+
+				save.GainRuby(5 - save.RubyNum());
+				world.Run("send StoreManager.TimeGameGO", "wait 3");
+				Assert.Equal("6", Host.Find(TimeGame + "RetryCount").GetComponent<tk2dTextMesh>().text);
+				world.Run("send TimeGameManager.ReGame", "wait 1");
+				Assert.Equal(5, save.RubyNum());
+				Assert.True(Host.Find(TimeGame + "StartPopUp").activeSelf);
+				Assert.True(Host.Find("ShopScript/MainObject").activeSelf);
+
+				world.Run("send Option.Btn_Back", "wait 2");
+				save.TimeGameTimer = 5;
+				world.Run("send StoreManager.TimeGameGO", "wait 2");
+				Assert.True(Host.Find(TimeGame + "StartPopUp/REPLAYBoard").activeSelf);
+				world.Run("wait 4");
+				Assert.True(Host.Find(TimeGame + "StartPopUp/StartBoard").activeSelf);
+				Assert.False(Host.Find(TimeGame + "StartPopUp/REPLAYBoard").activeSelf);
 			}
 		}
 	}

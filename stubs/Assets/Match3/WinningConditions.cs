@@ -20,7 +20,9 @@ public class WinningConditions : MonoBehaviour {
 	bool timerRunning;
 	bool timerPaused;
 
+	// a game limited by moves (the rank game's turn mode) has no clock
 	public void TimerGameStart() {
+		if (isMaxMovesGame) return;
 		fRemainTime_ = TimeGiven;
 		isGameOver = false;
 		timerRunning = true;
