@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -16,15 +17,15 @@ namespace Player
 		static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
 		{
 			{ "Title", new[] { "TitleManager" } },
-			{ "Store", new[] { "MoneyInfo", "GoldPinInfo", "StoreManager+FacebookScript", "KakaoLinkManager", "GlobalLinkManager", "EventOffManager", "StarEventScript", "StarEventResultScript", "BoxGame", "SwimGame", "RoulletBtn", "OneAdayManager", "RankModeScript", "RankGame",
+			{ "Store", new[] { "MoneyInfo", "GoldPinInfo", "RankGame", "StoreManager+FacebookScript", "KakaoLinkManager", "GlobalLinkManager", "EventOffManager", "StarEventScript", "StarEventResultScript", "BoxGame", "SwimGame", "RoulletBtn", "OneAdayManager", "RankModeScript",
 				"RubyInfo", "CurrentITEM", "Option", "ShopScript", "AttendScript", "InventoryScript", "RookieScript", "ProfileScript", "DailyRubyScript", "LEFT_UI/ROOKIE" } },
 			{ "RankGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "GameManager1", "ShopScript" } },
 			{ "GameScene", new[] { "GameManager1", "GameRoleTuto", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },   // its Option is GameManager1's GameOption
 			{ "GameScene2", new[] { "GameManager1", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },
 			{ "TimeGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "TimeGameManager", "ShopScript" } },
-			{ "BoxGameScene", new[] { "Option", "MoneyInfo", "RubyInfo", "BoxGameManager" } },
-			{ "CardScene", new[] { "Option", "MoneyInfo", "CardManager" } },
-			{ "PoolGameScene", new[] { "Option", "PoolGameManager" } },
+			{ "BoxGameScene", new[] { "Option", "MoneyInfo", "RubyInfo", "BoxGameManager", "ShopScript" } },
+			{ "CardScene", new[] { "Option", "MoneyInfo", "CardManager", "ShopScript" } },
+			{ "PoolGameScene", new[] { "Option", "PoolGameManager", "ShopScript" } },
 			{ "RunwayScene", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "ModelWalking", "ShopScript" } },
 			{ "Roulette", new[] { "Option", "MoneyInfo", "RubyInfo", "RouletteManager" } },
 			{ "SpecialRoulette", new[] { "Option", "MoneyInfo", "RubyInfo", "SpecialRouletteManager" } },
@@ -35,6 +36,7 @@ namespace Player
 		/// <summary>The behaviours of the prefabs the game loads with Resources.Load, by prefab name, or held by a scene's field ("Type.field", or a child of it: "Type.field/child/path").</summary>
 		static readonly Dictionary<string, string[]> Prefabs = new Dictionary<string, string[]>
 		{
+			{ "TitleManager.BanPopup", new[] { "BanPopupScript" } },
 			{ "StoreManager.DollEventObject", new[] { "DollEventScript" } },
 			{ "StoreManager.MoreApps", new[] { "MoreApps" } },
 			{ "StoreManager.MissionBoard", new[] { "MissionBoardManager" } },
@@ -48,6 +50,7 @@ namespace Player
 			{ "DataSave.GoldPinBoard", new[] { "GoldPinBoard" } },
 			{ "Tutorial", new[] { "tutoManager" } },
 			{ "TutoItem", new[] { "TutoItemmanager" } },
+			{ "StarBoard", new[] { "StarManager" } },
 			{ "HELP", new[] { "HelpLanguage" } },
 			{ "GoogleRankManager", new[] { "GoogleRank" } },
 			{ "Review", new[] { "reviewManager" } },
@@ -74,6 +77,7 @@ namespace Player
 		{
 			{ "VersionCheck.ThisVersion", 100 },
 			{ "GoldPinUnlock.UnLockPrice", 1 },
+			{ "StoreManager.RankGameScript", (Func<object>)(() => Engine.All.Select(go => go.GetComponent(typeof(RankGame))).FirstOrDefault(c => c != null)) },   // the hub's one rank button
 			{ "newYear.BRUBY", (Func<object>)(() => Resources.Load("BRUBY")) },
 			{ "newYear.BGOLD", (Func<object>)(() => Resources.Load("BGOLD")) },
 		};
@@ -172,7 +176,7 @@ namespace Player
 		static readonly string[] Indexed = { "StoreManager.Shop", "MissionBoardManager.StageAlbum", "CardManager.CardObject", "CurrentITEM.Select_Item" };
 
 		/// <summary>Objects a scene or prefab shows from the start, by path from its root (its GameObject parts start hidden).</summary>
-		static readonly string[] Shown = { "StoreManager/DollEventObject", "RouletteManager/Roullette1", "SpecialRouletteManager/Roullette1", "RunwayMap/AirPlane",
+		static readonly string[] Shown = { "TitleManager/Title", "TitleManager/TitleObject", "StoreManager/DollEventObject", "RouletteManager/Roullette1", "SpecialRouletteManager/Roullette1", "RunwayMap/AirPlane",
 			"StoreManager/CouponPopup", "StoreManager/TitleCloud", "StoreManager/LEFT_UI/ROOKIE", "Waiting/MainObject/Dots/0", "Waiting/MainObject/Dots/1", "Waiting/MainObject/Dots/2", "RookieScript/_Block0", "RookieScript/_Block1", "RookieScript/_Block2", "TimeGameManager/StartPopUp", "TimeGameManager/RewardBoard/RankNum", "TimeGameManager/RewardBoard/BtnBonus",
 			"GameManager1/MissionObjects", "GameManager1/MissionObject0", "GameManager1/MoveCountObject" };
 
@@ -186,7 +190,12 @@ namespace Player
 			"StoreManager/MissionBoard/MAP/BG/FriendStageInfo/FriendStageButtonTemplate", "StoreManager/MissionBoard/MAP/BG/FriendStageInfo/FriendStagePopup",
 			"StoreManager/MoreApps/BoardTemplate", "StarEventScript/TicketPopup", "StoreManager/DollEventObject/SendMode", "StoreManager/DollEventObject/ConfirmMode",
 			"StoreManager/DollEventObject/ResultMode", "StoreManager/DollEventObject/AppliedMode", "StoreManager/DollEventObject/CloseMode", "StoreManager/DollEventObject/EventMode/PlusPoint",
+			"GameManager1/ContinuePopup/Back", "GameManager1/ContinuePopup/MainObject",
 		};
+
+		/// <summary>Objects whose children the game makes at run time, by path from its root: a name not among them is not found.</summary>
+		static readonly string[] Made = { "StoreManager/MissionBoard/MAP/BG/FriendStageInfo/FriendStageButtons",
+			"StoreManager/MissionBoard/MAP/BG/FriendStageInfo/FriendStagePopup/MainObject/ScrollArea/Container", "StoreManager/MoreApps/ScrollArea/Contents" };
 
 		// Numbered parts: the inventory's icons and the shop's item categories (0-7); the legacy item board (DataSave.ItemBoard):
 		// its buy popups, its buttons "{item}ITEM/{n}" priced as ShopScript.InitItemPrice prices them, and its packages as
@@ -215,7 +224,11 @@ namespace Player
 		static readonly Dictionary<string, bool> Starts = new Dictionary<string, bool>
 		{
 			{ "ShopManager.Coin", false }, { "ShopManager.SellCloth", false }, { "StoreManager.StoreFastBoard", false },
-			{ "ContentsScipts.GrayCoin", true }, { "tutoManager.TextBoard", true },
+			{ "ContentsScipts.GrayCoin", true }, { "tutoManager.TextBoard", true }, { "GameRoleTuto.TextBoard", true }, { "TutoItemmanager.TextBoard", true },
+			{ "GameManager1.ContinuePopup", true },
+			// digits the game shows one by one for the number's length
+			{ "MoneyInfo.MoneySprite", false }, { "RubyInfo.RubySprite", false }, { "GoldPinInfo.GoldPinSprite", false }, { "StoreFastSell.SellMoney", false },
+			{ "TimeGameManager.ScoreSprite", false }, { "TimeGameManager.Point", false },
 		};
 
 		/// <summary>Components that live on another part of their owner ("Type.field" -> the field naming that part, then any "field=value"), not on a child of their own.</summary>
@@ -293,7 +306,8 @@ namespace Player
 					if (value == null)
 						continue;
 					if (Starts.TryGetValue(key, out bool shown))
-						(value as GameObject ?? ((Component)value).gameObject).SetActive(shown);
+						foreach (object each in value as Array ?? new[] { value })
+							(each as GameObject ?? ((Component)each).gameObject).SetActive(shown);
 					if (On.TryGetValue(key, out string host) && value is Component part)
 					{
 						string[] words = host.Split(' ');
@@ -352,10 +366,10 @@ namespace Player
 			Component c = go.AddComponent(Type(name));
 			for (int i = 1; i < words.Length; i++)
 				Set(c, words[i]);
-			Engine.Fill(c);
 			foreach (KeyValuePair<string, object> pair in Values)
 				if (pair.Key.StartsWith(name + "."))
 					c.GetType().GetField(pair.Key.Substring(name.Length + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(c, pair.Value is Func<object> make ? make() : pair.Value);
+			Engine.Fill(c);
 			foreach (string entry in Unset)
 			{
 				string field = entry.Substring(entry.IndexOf(':') + 1);
@@ -384,6 +398,9 @@ namespace Player
 			foreach (string path in Hidden)
 				if (path.StartsWith(go.name + "/"))
 					go.transform.Find(path.Substring(go.name.Length + 1)).gameObject.SetActive(false);
+			foreach (string path in Made)
+				if (path.StartsWith(go.name + "/"))
+					Engine.MadeAtRunTime(go.transform.Find(path.Substring(go.name.Length + 1)).gameObject);
 		}
 
 		/// <summary>"field=value": "@path" is the part at that path from c's object ("@/path": from its root) (its behaviour of the field's type, made and

@@ -143,6 +143,7 @@ namespace UnityEngine
 			if (paused) PlayerPrefs.Save();
 		}
 
+		public static void MadeAtRunTime(GameObject go) { go.madeAtRunTime = true; }
 		public static void Advance(float seconds) { realtime += seconds; time += seconds * Time.timeScale; }
 		public static void PressKey(KeyCode key) { Input.keys.Add(key); }
 		public static void TypeText(params string[] texts) { foreach (string t in texts) Input.typed.Enqueue(t); }

@@ -58,7 +58,7 @@ namespace UnityEngine
 	{
 		[NonSerialized] internal readonly List<Component> comps = new List<Component>();
 		[NonSerialized] internal readonly Transform _t;
-		[NonSerialized] internal bool _active = true, asset, keep, dying;
+		[NonSerialized] internal bool _active = true, asset, keep, dying, madeAtRunTime;
 		public string tag = "Untagged";
 		public int layer;
 
@@ -255,6 +255,7 @@ namespace UnityEngine
 		}
 
 		// On demand: a child the scripts look up and the (unwritten) scene would hold is made blank; "a/b" makes the chain.
+		// Under an object whose children the game makes itself, a missing name is not found.
 		public Transform Find(string name)
 		{
 			Transform t = this;
@@ -263,6 +264,7 @@ namespace UnityEngine
 				Transform c = t.Child(part);
 				if (c == null)
 				{
+					if (t._go.madeAtRunTime) return null;
 					c = new GameObject(part, t._go.asset).transform;
 					c.SetParent(t, false);
 				}

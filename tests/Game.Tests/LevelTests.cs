@@ -173,7 +173,9 @@ namespace Game.Tests
 				GameManager1 level = Level(world, 1);
 				PlayOut(world);
 				Assert.True(level.DesCount1[0] >= 24);
+				world.Run("wait 2");
 				Assert.True(StoreTests.Shown("GameManager1/SuccessBoard/StarBoard(Clone)"));
+				Assert.True(StoreTests.Shown("GameManager1/SellBtn"));
 				Assert.False(StoreTests.Shown("GameManager1/FailBoard"));
 				Assert.True(StoreTests.Shown("GameManager1/MissionCheck0"));
 				Assert.False(Board.canMove);
@@ -216,7 +218,10 @@ namespace Game.Tests
 				save.GainMoney(20000);
 				save.BuyCloth = 15000;
 				PlayOut(world);
-				world.Run("send GameManager1.Btn_5Move", "send GameManager1.ContinuePopupOkClicked", "wait 1");
+				world.Run("send GameManager1.Btn_5Move");
+				Assert.True(StoreTests.Shown("GameManager1/ContinuePopup/MainObject"));
+				world.Run("send GameManager1.ContinuePopupOkClicked", "wait 1");
+				Assert.False(StoreTests.Shown("GameManager1/ContinuePopup/MainObject"));
 				Assert.Equal(0, save.RubyNum());
 				Assert.False(StoreTests.Shown("GameManager1/FailBoard"));
 				Assert.Equal(5, level.m_moveCheck.MoveCount);

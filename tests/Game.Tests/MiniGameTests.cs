@@ -58,6 +58,19 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AppPausedInABoxGameShowsThePauseBoard()
+		{
+			using (World world = new World())
+			{
+				Hub(world, 15);
+				world.Run("send StoreManager.Go_BoxGame", "send SpeedScript.DisBoard", "send SpeedScript.Play", "wait 2", "send BoxGameManager.Btn_Start", "wait 5");
+				world.Run("pause", "wait 5", "resume");
+				Assert.True(Host.Find("Option/pause").activeInHierarchy);
+				Assert.Equal(0f, Time.timeScale);
+			}
+		}
+
+		[Fact]
 		public void BoxGameIsLockedUntilFifteenLevels()
 		{
 			using (World world = new World())

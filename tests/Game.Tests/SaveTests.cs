@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -23,6 +24,29 @@ namespace Game.Tests
 				Assert.Equal(gold, MonoSingleton<DataSave>.inst.MoneyNum());
 				Assert.Equal(rubies, MonoSingleton<DataSave>.inst.RubyNum());
 				Assert.Equal("Store", Application.loadedLevelName);
+			}
+		}
+
+		[Fact]
+		public void QuitKeepsTheRookieBoostersAndTheSaleWhichTheTimeAwayLowers()
+		{
+			using (World world = new World())
+			{
+				world.Start("Store");
+				DataSave save = MonoSingleton<DataSave>.inst;
+				save.ClearLevel = 10;
+				save.ShopInfo[0].ShopOpenCount = 4;
+				save.ShopInfo[0].ShopMoney = 2000;
+				save.ShopInfo[0].ShopTime = 300;
+				world.Run("send RookieScript.RookieBoardOn", "click RookieScript/MainObject/0", "wait 2", "quit");
+				Assert.Equal(4, PlayerPrefs.GetInt("ITEM0", 0));
+				PlayerPrefs.SetString("lastTime", (long.Parse(PlayerPrefs.GetString("lastTime")) - 100 * TimeSpan.TicksPerSecond).ToString());
+				PlayerPrefs.Save();
+
+				world.Start("Store");
+				world.Run("wait 1");
+				Assert.InRange(MonoSingleton<DataSave>.inst.ShopInfo[0].ShopTime, 197, 201);
+				Assert.Equal(4, MonoSingleton<CurrentITEM>.inst.GetItem(0));
 			}
 		}
 

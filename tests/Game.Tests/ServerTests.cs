@@ -47,6 +47,7 @@ namespace Game.Tests
 				world.Start();
 				world.Run("wait 10");
 				Assert.True(Host.Find("TitleManager/BanPopup").activeSelf);
+				Assert.Equal(BraroRa.Lang.Get("BAN_MSG"), Host.Find("TitleManager/BanPopup/Message/Text").GetComponent<SysFontText>().Text);
 				Assert.Equal("Title", Application.loadedLevelName);
 				Assert.Equal(1, PlayerPrefs.GetInt("Banned", 0));
 			}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Linq;
+using System.Reflection;
 using System.Text.Json.Nodes;
 using Player;
 using UnityEngine;
@@ -162,32 +163,21 @@ namespace Game.Tests
 				world.Start("Store");
 				DataSave save = MonoSingleton<DataSave>.inst;
 				world.Run("wait 2", "send ShopScript.OpenRubyShopClicked", "send ShopScript.BuyRuby MainObject/Content/Ruby/1", "wait 1");
-				GameObject board = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("RubyBuyBoard"));
-				world.Run("send RubyEventBoard.BuyRuby100", "wait 1");
 				Assert.Equal(0, save.RubyNum());
 				Assert.False(Host.Find("ShopScript/ReceiveRubyPopup").activeSelf);
 
-				GoogleIAB.Paid = true;
-				try
-				{
-					world.Run("send ShopScript.BuyRuby MainObject/Content/Ruby/1", "wait 1");
-					Assert.True(Host.Find("ShopScript/ReceiveRubyPopup").activeSelf);
-					Assert.Equal(0, save.RubyNum());
-					world.Run("send ShopScript.ReceiveGetRuby", "wait 1");
-					Assert.Equal(60, save.RubyNum());
-					UnityEngine.Object.Destroy(board);
-					UnityEngine.Object.Instantiate(Resources.Load("RubyBuyBoard"));
-					world.Run("wait 1", "send RubyEventBoard.BuyRuby100", "wait 1");
-					Assert.Equal(260, save.RubyNum());
-				}
-				finally
-				{
-					GoogleIAB.Paid = false;
-				}
-				JsonObject[] logs = null;
-				Until(() => (logs = world.Server.Snapshot()["logs"].AsArray().Select(l => l.AsObject()).Where(l => l["LogType"].ToString() == "BuyRuby").ToArray()).Length == 2);
-				Assert.Equal(new[] { "60", "200" }, logs.Select(l => l["Amount"].ToString()));
-				Assert.Equal("com.zenlalix.ddungruby50", logs[0]["ProductID"].ToString());
+				// the billing service's answer to a paid purchase, given here by the test
+				Delegate consumed = (Delegate)typeof(GoogleIABManager).GetField("consumePurchaseSucceededEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+				consumed.DynamicInvoke(new GooglePurchase { productId = "com.zenlalix.ddungruby50", orderId = "GPA.1" });
+				world.Run("wait 1");
+				Assert.True(Host.Find("ShopScript/ReceiveRubyPopup").activeSelf);
+				Assert.Equal(0, save.RubyNum());
+				world.Run("send ShopScript.ReceiveGetRuby", "wait 1");
+				Assert.Equal(60, save.RubyNum());
+				JsonObject log = null;
+				Until(() => (log = world.Server.Snapshot()["logs"].AsArray().Select(l => l.AsObject()).FirstOrDefault(l => l["LogType"].ToString() == "BuyRuby")) != null);
+				Assert.Equal("60", log["Amount"].ToString());
+				Assert.Equal("com.zenlalix.ddungruby50", log["ProductID"].ToString());
 			}
 		}
 

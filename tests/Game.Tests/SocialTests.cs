@@ -73,7 +73,7 @@ namespace Game.Tests
 		[Fact]
 		public void FriendsRubiesStopAtTheDailyCapWhileKeysStillCome()
 		{
-			using (World world = new World())
+			using (World world = new World(offline: false))
 			{
 				world.Start("Store");
 				PlayerPrefs.SetInt("FBRubyDay", BraroRa.Time.GetDayCode(BraroRa.Time.GetCurrentUTC()));

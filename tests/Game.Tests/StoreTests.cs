@@ -193,21 +193,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void RestartAfterTimeAwayLowersTheSaleTimerByTheTimeAway()
-		{
-			using (World world = new World())
-			{
-				Returning(world);
-				Sale(world, 2000, 300);
-				world.Run("quit");
-				PlayerPrefs.SetString("lastTime", (DateTime.Now.Ticks - 100 * TimeSpan.TicksPerSecond).ToString());
-				PlayerPrefs.Save();
-				world.Start("Store");
-				Assert.InRange(MonoSingleton<DataSave>.inst.ShopInfo[0].ShopTime, 197, 201);
-			}
-		}
-
-		[Fact]
 		public void ChapterOpensForRubiesOrThreeKeysAndItsAlbumShowsItsStages()
 		{
 			using (World world = new World())

@@ -42,6 +42,7 @@ public static class FB {
 	}
 
 	public static void Login(string scope, FacebookDelegate callback) {
+		if (Unreachable(callback, "login")) return;
 		Directory.CreateDirectory(Engine.DataPath);
 		File.WriteAllText(SessionFile, scope ?? string.Empty);
 		Debug.Log("[Facebook] login " + scope + " as " + UserId);
@@ -51,6 +52,7 @@ public static class FB {
 	// Graph: "/me/friends" and "/me/apprequests" read the data file; "DELETE /{request id}" takes a request out
 	public static void API(string query, HttpMethod method, FacebookDelegate callback = null) {
 		Debug.Log("[Facebook] " + method + " " + query);
+		if (Unreachable(callback, query)) return;
 		if (!IsLoggedIn) {
 			Answer(callback, string.Empty, "not signed in");
 			return;
@@ -79,6 +81,7 @@ public static class FB {
 
 	// without recipients the friend picker opens, and the player picks every friend
 	public static void AppRequest(string message, string[] to = null, List<object> filters = null, string[] excludeIds = null, int? maxRecipients = null, string data = "", string title = "", FacebookDelegate callback = null) {
+		if (Unreachable(callback, "request \"" + title + "\"")) return;
 		if (!IsLoggedIn) {
 			Debug.Log("[Facebook] request \"" + title + "\" not sent: not signed in");
 			Answer(callback, string.Empty, "not signed in");
@@ -131,6 +134,14 @@ public static class FB {
 			{ "data", MiniJSON.Json.Serialize(r["data"]) },
 			{ "created_time", created.ToString("yyyy-MM-ddTHH:mm:ssK", System.Globalization.CultureInfo.InvariantCulture) },
 		};
+	}
+
+	// without the network every call fails with an error
+	static bool Unreachable(FacebookDelegate callback, string what) {
+		if (Application.internetReachability != NetworkReachability.NotReachable) return false;
+		Debug.Log("[Facebook] " + what + " failed: network is unreachable");
+		Answer(callback, string.Empty, "network is unreachable");
+		return true;
 	}
 
 	static void Answer(FacebookDelegate callback, string text, string error) {
