@@ -52,7 +52,6 @@ namespace Player
 			{ "GoogleRankManager", new[] { "GoogleRank" } },
 			{ "Review", new[] { "reviewManager" } },
 			{ "ReviewRuby", new[] { "reviewManager2" } },
-			{ "PostBoard", new[] { "postManager" } },
 			{ "daughterEvent", new[] { "Daughter" } },
 			{ "LoveDuck", new[] { "LoveDuckManager" } },
 			{ "TutoBoardSpeed", new[] { "SpeedScript" } },

@@ -10,19 +10,17 @@ using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine
 {
-	public enum KeyCode { None = 0, Backspace = 8, Return = 13, Escape = 27, Space = 32, Menu = 319 }
+	public enum KeyCode { Escape = 27 }
 	public enum SystemLanguage { Arabic, Chinese, English, French, German, Indonesian, Italian, Japanese, Korean, Portuguese, Russian, Spanish, Thai, Vietnamese, Unknown }
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-	public enum RuntimePlatform { OSXEditor, WindowsEditor, IPhonePlayer, Android }
-	public enum IMECompositionMode { Auto, On, Off }
+	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
+	public enum RuntimePlatform { Android }
+	public enum IMECompositionMode { On }
 
 	public static class Time
 	{
 		static float scale = 1f;
 		public static float time { get { return (float)Engine.time; } }
 		public static float deltaTime { get { return Engine.FrameStep * scale; } }
-		public static float unscaledTime { get { return (float)Engine.realtime; } }
-		public static float unscaledDeltaTime { get { return Engine.FrameStep; } }
 		public static float realtimeSinceStartup { get { return (float)Engine.realtime; } }
 		public static int frameCount { get { return Engine.frameCount; } }
 		public static float timeScale { get { return scale; } set { scale = Math.Max(0f, value); } }
@@ -33,7 +31,6 @@ namespace UnityEngine
 		static int seedValue = Engine.Seed;
 		static System.Random rnd = new System.Random(seedValue);
 		public static int seed { get { return seedValue; } set { seedValue = value; rnd = new System.Random(value); } }
-		public static float value { get { return Range(0f, 1f); } }
 		public static int Range(int min, int max)
 		{
 			if (min == max) return min;
@@ -42,7 +39,7 @@ namespace UnityEngine
 		public static float Range(float min, float max) { return min + (max - min) * (float)(rnd.Next(0, 0x1000001) / (double)0x1000000); }
 	}
 
-	// Kept in DataPath/prefs.json ({"ints":{..},"floats":{..},"strings":{..}}); written on Save, on pause and on quit.
+	// Kept in DataPath/prefs.json ({"ints":{..},"strings":{..}}); written on Save, on pause and on quit.
 	public static class PlayerPrefs
 	{
 		internal static readonly Dictionary<string, object> values = new Dictionary<string, object>();
@@ -50,14 +47,10 @@ namespace UnityEngine
 		static PlayerPrefs() { Load(); }
 
 		public static int GetInt(string key, int defaultValue = 0) { return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-		public static float GetFloat(string key, float defaultValue = 0f) { return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
 		public static string GetString(string key, string defaultValue = "") { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 		public static void SetInt(string key, int value) { values[key] = value; }
-		public static void SetFloat(string key, float value) { values[key] = value; }
 		public static void SetString(string key, string value) { values[key] = value ?? ""; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteKey(string key) { values.Remove(key); }
-		public static void DeleteAll() { values.Clear(); }
 
 		public static void Save()
 		{
@@ -65,7 +58,6 @@ namespace UnityEngine
 			var doc = new Dictionary<string, Dictionary<string, object>>
 			{
 				["ints"] = values.Where(kv => kv.Value is int).ToDictionary(kv => kv.Key, kv => kv.Value),
-				["floats"] = values.Where(kv => kv.Value is float).ToDictionary(kv => kv.Key, kv => kv.Value),
 				["strings"] = values.Where(kv => kv.Value is string).ToDictionary(kv => kv.Key, kv => kv.Value),
 			};
 			System.IO.File.WriteAllText(File, JsonSerializer.Serialize(doc, new JsonSerializerOptions { WriteIndented = true }));
@@ -78,7 +70,7 @@ namespace UnityEngine
 			using (JsonDocument doc = JsonDocument.Parse(System.IO.File.ReadAllText(File)))
 				foreach (JsonProperty part in doc.RootElement.EnumerateObject())
 					foreach (JsonProperty p in part.Value.EnumerateObject())
-						values[p.Name] = part.Name == "ints" ? p.Value.GetInt32() : part.Name == "floats" ? p.Value.GetSingle() : (object)p.Value.GetString();
+						values[p.Name] = part.Name == "ints" ? p.Value.GetInt32() : (object)p.Value.GetString();
 		}
 	}
 
@@ -87,7 +79,6 @@ namespace UnityEngine
 		public static string loadedLevelName { get; internal set; } = "";
 		public static int loadedLevel { get; internal set; } = -1;
 		public static int targetFrameRate { get; set; } = -1;
-		public static string persistentDataPath { get { return Engine.DataPath; } }
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 		public static SystemLanguage systemLanguage { get { return Engine.Language; } }
 		public static NetworkReachability internetReachability
@@ -96,7 +87,6 @@ namespace UnityEngine
 		}
 
 		// Loads happen at the end of the current frame (Engine.Frame), as in Unity.
-		public static void LoadLevel(string name) { LoadLevelAsync(name); }
 		public static AsyncOperation LoadLevelAsync(string name)
 		{
 			var op = new AsyncOperation();
@@ -168,7 +158,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Log(message?.ToString() ?? "Null"); }
-		public static void LogWarning(object message) { Engine.Log("Warning: " + message); }
 		public static void LogError(object message) { Engine.Log("Error: " + message); }
 	}
 
@@ -177,7 +166,6 @@ namespace UnityEngine
 		internal static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
 
 		public static Object Load(string path) { return Load(path, null); }
-		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
 		// A TextAsset where a data file under Resources holds the path; otherwise a blank asset named after the last part.
 		public static Object Load(string path, Type systemTypeInstance)
@@ -226,42 +214,19 @@ namespace UnityEngine
 					}
 				}
 			}
-			for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-			{
-				string dir = Path.Combine(d.FullName, "src", "Resources", Path.GetDirectoryName(path) ?? "");
-				if (!Directory.Exists(Path.Combine(d.FullName, "src", "Resources"))) continue;
-				if (!Directory.Exists(dir)) break;
-				string f = Directory.GetFiles(dir, Path.GetFileName(path) + ".*").FirstOrDefault();
-				if (f != null) return new TextAsset(File.ReadAllBytes(f)) { _name = Path.GetFileName(path) };
-				break;
-			}
 			return null;
 		}
 	}
 
 	public static class Social
 	{
-		static ISocialPlatform active;
-		// Set by a platform stand-in; without one, a local platform signs in a local user and reports success.
-		public static ISocialPlatform Active { get { return active ?? (active = new LocalPlatform()); } set { active = value; } }
+		// Set by a platform stand-in when the game activates it (PlayGamesPlatform.Activate).
+		public static ISocialPlatform Active { get; set; }
 		public static ILocalUser localUser { get { return Active.localUser; } }
 		public static void ReportScore(long score, string board, Action<bool> callback) { Active.ReportScore(score, board, callback); }
 		public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { Active.ReportProgress(achievementID, progress, callback); }
 		public static void ShowAchievementsUI() { Active.ShowAchievementsUI(); }
 		public static void ShowLeaderboardUI() { Active.ShowLeaderboardUI(); }
-
-		sealed class LocalPlatform : ISocialPlatform, ILocalUser
-		{
-			public ILocalUser localUser { get { return this; } }
-			public bool authenticated { get; private set; }
-			public string userName { get { return "Local User"; } }
-			public string id { get { return "local-" + SystemInfo.deviceUniqueIdentifier.Substring(0, 8); } }
-			public void Authenticate(Action<bool> callback) { authenticated = true; Engine.Log("Social.Authenticate"); callback?.Invoke(true); }
-			public void ReportScore(long score, string board, Action<bool> callback) { Engine.Log("Social.ReportScore " + score + " " + board); callback?.Invoke(true); }
-			public void ReportProgress(string id, double progress, Action<bool> callback) { Engine.Log("Social.ReportProgress " + id + " " + progress); callback?.Invoke(true); }
-			public void ShowAchievementsUI() { Engine.Log("Social.ShowAchievementsUI"); }
-			public void ShowLeaderboardUI() { Engine.Log("Social.ShowLeaderboardUI"); }
-		}
 	}
 }
 

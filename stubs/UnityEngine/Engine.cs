@@ -77,7 +77,7 @@ namespace UnityEngine
 			Application.loadedLevel = -1;
 		}
 
-		// What Application.LoadLevel does at the end of a frame; OnLevelWasLoaded goes to every live active behaviour (as Unity does).
+		// What Application.LoadLevelAsync does at the end of a frame; OnLevelWasLoaded goes to every live active behaviour (as Unity does).
 		public static void LoadScene(string name)
 		{
 			foreach (GameObject go in Roots.ToArray()) if (!go.keep) DestroyNow(go);
@@ -90,7 +90,7 @@ namespace UnityEngine
 				if (!b._dead && b._go.activeInHierarchy) Msg.Call(b, "OnLevelWasLoaded", Application.loadedLevel);
 		}
 
-		// One frame in Unity's order: Start, Update, coroutines, Invoke, LateUpdate, OnGUI, end of frame, destroys; then the clock, then scene loads.
+		// One frame in Unity's order: Start, Update, coroutines, Invoke, LateUpdate, OnGUI, destroys; then the clock, then scene loads.
 		public static void Frame()
 		{
 			MonoBehaviour[] bs = behaviours.ToArray();
@@ -110,8 +110,6 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour b in bs) if (b.started && b.on && !b._dead) Msg.Call(b, "LateUpdate");
 			foreach (MonoBehaviour b in bs) if (b.started && b.on && !b._dead) Msg.Call(b, "OnGUI");
-			foreach (Coroutine c in routines.ToArray())
-				if (!c.done && !c.owner._dead && c.wait is WaitForEndOfFrame) c.Step();
 			foreach (var d in destroys.ToArray())
 				if (d.Value <= time + 1e-6) { destroys.Remove(d); DestroyNow(d.Key); }
 			Sweep();
@@ -146,14 +144,6 @@ namespace UnityEngine
 		public static void Advance(float seconds) { realtime += seconds; time += seconds * Time.timeScale; }
 		public static void PressKey(KeyCode key) { Input.keys.Add(key); }
 		public static void TypeText(params string[] texts) { foreach (string t in texts) Input.typed.Enqueue(t); }
-		public static void Touch(Vector3 screenPos) { Input.touched = true; Input.mousePosition = screenPos; }
-
-		public static string Path(GameObject go)
-		{
-			string p = go.name;
-			for (Transform t = go._t._parent; t != null; t = t._parent) p = t._go.name + "/" + p;
-			return p;
-		}
 
 		public static GameObject FindPath(string path)
 		{
@@ -338,7 +328,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			var c = new Coroutine { owner = owner, name = name, root = e };
+			var c = new Coroutine { owner = owner, name = name };
 			c.stack.Push(e);
 			routines.Add(c);
 			c.Step();

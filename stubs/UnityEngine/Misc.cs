@@ -42,7 +42,6 @@ namespace UnityEngine
 		readonly byte[] data;
 		public TextAsset() { data = new byte[0]; }
 		internal TextAsset(byte[] data) { this.data = data; }
-		public byte[] bytes { get { return data; } }
 		public string text
 		{
 			get
@@ -122,14 +121,12 @@ namespace UnityEngine
 	public class BoxCollider2D : Collider2D
 	{
 		public Vector2 size = Vector2.one, center;
-		public Vector2 offset { get { return center; } set { center = value; } }
 	}
 
 	// An orthographic camera: screen pixels map linearly onto the view around the camera's position.
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5f;
-		public bool orthographic = true;
 		public float aspect { get { return (float)Screen.width / Screen.height; } }
 
 		public static Camera main
@@ -182,25 +179,17 @@ namespace UnityEngine
 		}
 	}
 
-	public class TouchScreenKeyboard
-	{
-		public string text = "";
-		public bool done, active;
-	}
+	public class TouchScreenKeyboard { }
 
-	// No network: done one frame after it is made, with a blank texture and empty text.
-	public class WWW : IDisposable
+	// No network: done one frame after it is made, with a blank texture.
+	public class WWW
 	{
 		static readonly List<WWW> pending = new List<WWW>();
 		public string url { get; private set; }
 		public bool isDone { get; private set; }
-		public string error { get; private set; }
-		public string text { get { return ""; } }
-		public byte[] bytes { get { return new byte[0]; } }
 		public Texture2D texture { get { return new Texture2D(50, 50) { _name = url }; } }
 		public WWW(string url) { this.url = url; pending.Add(this); }
 		internal static void Tick() { foreach (WWW w in pending) w.isDone = true; pending.Clear(); }
-		public void Dispose() { }
 	}
 
 	// Android Java calls: logged, answered with default values.
@@ -210,7 +199,6 @@ namespace UnityEngine
 		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
 		public void Call(string methodName, params object[] args) { Note(methodName, args); }
 		public T Call<T>(string methodName, params object[] args) { return Note<T>(methodName, args); }
-		public void CallStatic(string methodName, params object[] args) { Note(methodName, args); }
 		public T CallStatic<T>(string methodName, params object[] args) { return Note<T>(methodName, args); }
 		// A plugin's stand-in answers the calls on its Java class (by class name); other calls get default values.
 		public static readonly Dictionary<string, Func<string, object[], object>> Plugins = new Dictionary<string, Func<string, object[], object>>();

@@ -25,18 +25,12 @@ namespace UnityEngine
 			return e == null ? null : Engine.StartRoutine(this, e, methodName);
 		}
 		public void StopCoroutine(string methodName) { Engine.StopRoutines(c => c.owner == this && c.name == methodName); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopRoutines(c => c.owner == this && c.root == routine); }
-		public void StopCoroutine(Coroutine routine) { Engine.StopRoutines(c => c == routine); }
-		public void StopAllCoroutines() { Engine.StopRoutines(c => c.owner == this); }
 
 		public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			Engine.invokes.Add(new Engine.Invoker { owner = this, name = methodName, at = Engine.time + time, rate = repeatRate });
 		}
-		public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == this); }
-		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.name == methodName); }
-		public bool IsInvoking(string methodName) { return Engine.invokes.Any(i => i.owner == this && i.name == methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
@@ -49,12 +43,9 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; internal set; }
-		public float progress { get { return isDone ? 1f : 0f; } }
 	}
 
 	// A running coroutine: a stack of enumerators (a yielded IEnumerator runs nested) and what it waits for.
@@ -62,7 +53,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal string name;
-		internal IEnumerator root;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal bool done;
 		internal object wait;
@@ -71,7 +61,6 @@ namespace UnityEngine
 
 		internal bool Ready()
 		{
-			if (wait is WaitForEndOfFrame) return false;
 			if (wait is WaitForSeconds) return Time.frameCount > frame && Engine.time + 1e-6 >= until;
 			if (wait is Coroutine c) return c.done;
 			if (wait is AsyncOperation a) return a.isDone;

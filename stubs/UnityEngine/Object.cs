@@ -62,7 +62,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, false) { }
 		internal GameObject(string name, bool asset)
 		{
@@ -77,7 +76,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return _active; } }
 		public bool activeInHierarchy { get { return !_dead && !asset && _active && (_t._parent == null || _t._parent._go.activeInHierarchy); } }
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public void SetActive(bool value)
 		{
 			if (_active == value || _dead) return;
@@ -111,13 +109,6 @@ namespace UnityEngine
 		}
 		public Component GetComponent(Type type) { return comps.FirstOrDefault(c => !c._dead && type.IsInstanceOfType(c)); }
 		public T[] GetComponents<T>() { return comps.Where(c => !c._dead).OfType<T>().ToArray(); }
-		public T GetComponentInChildren<T>() where T : Component { return GetComponentsInChildren<T>(false).FirstOrDefault(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-		{
-			var r = new List<T>();
-			Engine.Walk(this, g => { if (includeInactive || g.activeInHierarchy) r.AddRange(g.GetComponents<T>()); });
-			return r.ToArray();
-		}
 
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
@@ -128,17 +119,6 @@ namespace UnityEngine
 			if (!got && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			bool got = false;
-			Engine.Walk(this, g => {
-				if (!g.activeInHierarchy) return;
-				foreach (Component c in g.comps.ToArray())
-					if (c is MonoBehaviour mb && !mb._dead) got |= Msg.Send(mb, methodName, value);
-			});
-			if (!got && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-		}
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
 
 		// Strict: existing active objects only, by name or by path ("a/b", "/root/b").
 		public static GameObject Find(string name)
@@ -170,14 +150,7 @@ namespace UnityEngine
 		public Collider collider { get { return _go.collider; } }
 
 		public T GetComponent<T>() where T : Component { return _go?.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return _go?.GetComponent(type); }
-		public T[] GetComponents<T>() { return _go.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() where T : Component { return _go.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return _go.GetComponentsInChildren<T>(includeInactive); }
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { _go.SendMessage(methodName, value, options); }
-		public void SendMessage(string methodName, SendMessageOptions options) { _go.SendMessage(methodName, null, options); }
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { _go.BroadcastMessage(methodName, value, options); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { _go.BroadcastMessage(methodName, null, options); }
 	}
 
 	public class Behaviour : Component
@@ -188,7 +161,6 @@ namespace UnityEngine
 			get { return m_Enabled; }
 			set { if (m_Enabled != value) { m_Enabled = value; if (_go != null) Engine.Refresh(_go, false); } }
 		}
-		public bool isActiveAndEnabled { get { return m_Enabled && _go != null && _go.activeInHierarchy; } }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -209,7 +181,6 @@ namespace UnityEngine
 			get { return _parent == null ? m_Rotation : _parent.rotation * m_Rotation; }
 			set { m_Rotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value; }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 position
 		{
 			get { return _parent == null ? m_Position : _parent.TransformPoint(m_Position); }

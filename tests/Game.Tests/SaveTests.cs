@@ -37,7 +37,7 @@ namespace Game.Tests
 				world.Start();
 				Assert.Equal(9, MonoSingleton<DataSave>.inst.RubyNum());
 				Assert.Equal(4321, MonoSingleton<DataSave>.inst.MoneyNum());
-				Assert.False(PlayerPrefs.HasKey("Money"));
+				Assert.DoesNotContain(Engine.Prefs, p => p.Key == "Money");
 				Assert.NotEqual(string.Empty, PlayerPrefs.GetString("sdata", string.Empty));
 			}
 		}

@@ -59,7 +59,7 @@ namespace Game.Tests
 				world.Run("send StoreManager.AcaMissionBoardOn", "wait 1");
 				GameObject mark = Host.Find("StoreManager/MissionBoard/MAP/BG/FriendStageInfo/FriendStageButtons/100002");
 				Assert.True(mark.activeInHierarchy);
-				Assert.NotNull(Host.Find(Engine.Path(mark) + "/Picture").GetComponent<SpriteRenderer>().sprite);
+				Assert.NotNull(Host.Find("StoreManager/MissionBoard/MAP/BG/FriendStageInfo/FriendStageButtons/100002/Picture").GetComponent<SpriteRenderer>().sprite);
 
 				int rubies = save.RubyNum();
 				Tap(world, "StoreManager/Requests/900001", "OnClicked");

@@ -288,7 +288,7 @@ namespace Game.Tests
 				PlayerPrefs.DeleteKey("lastTime");
 				world.Run("back", "click Exit/MainObject/OKButton");
 				Assert.True(Engine.QuitRequested);
-				Assert.True(PlayerPrefs.HasKey("lastTime"));
+				Assert.Contains(Engine.Prefs, p => p.Key == "lastTime");
 
 				world.Start();
 				world.Run("back", "alert " + StringBag.GetString("YES"));
@@ -373,7 +373,7 @@ namespace Game.Tests
 				Sale(world, 2000, 300);
 				PlayerPrefs.DeleteKey("ShopInfo");
 				world.Run("pause");
-				Assert.True(PlayerPrefs.HasKey("ShopInfo"));
+				Assert.Contains(Engine.Prefs, p => p.Key == "ShopInfo");
 				PlayerPrefs.SetString("lastTime", (DateTime.Now.Ticks - 90 * TimeSpan.TicksPerSecond).ToString());
 				FieldInfo serverTime = typeof(DataSave).GetField("cServerTime_", BindingFlags.NonPublic | BindingFlags.Instance);
 				serverTime.SetValue(MonoSingleton<DataSave>.inst, new DateTime(2000, 1, 1));

@@ -52,7 +52,6 @@ public class GoogleIABManager : MonoBehaviour {
 	public static event Action<string> purchaseFailedEvent;
 	public static event Action<List<GooglePurchase>> queryInventorySucceededEvent;
 	public static event Action<GooglePurchase> consumePurchaseSucceededEvent;
-	public static event Action<string> consumePurchaseFailedEvent;
 
 	// listeners of a destroyed object (one left from an earlier start of the app) are not called
 	static void Raise<T>(Action<T> handlers, T arg) {
@@ -82,6 +81,5 @@ public class GoogleIABManager : MonoBehaviour {
 
 	internal static void ConsumeFailed(string error) {
 		Debug.Log("[GoogleIAB] consume failed: " + error);
-		Raise(consumePurchaseFailedEvent, error);
 	}
 }

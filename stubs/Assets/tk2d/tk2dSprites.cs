@@ -101,7 +101,6 @@ public class tk2dSpriteAnimator : MonoBehaviour
 	float time;
 	bool playing;
 
-	public string ClipName { get { return clip; } }
 	public bool Playing { get { return playing; } }
 	public int CurrentFrame { get { return Math.Min((int)(time * Fps), Frames - 1); } }
 
