@@ -118,6 +118,7 @@ public class AdmobManager : MonoSingleton<AdmobManager>
                 else
                 {
                     ResetAD();
+                    interstitial.Show();
                 }
             }
         }

@@ -172,7 +172,7 @@ public class BoxGameManager : MonoSingleton<BoxGameManager>
         timeInterval = Random.Range(0.35f - respawnCount * 0.0005f, 0.45f - respawnCount * 0.0005f);
         startTime += timeInterval;
 
-        if (respawnCount % 10 == 0)
+        if (respawnCount % 1 == 0)
         {
           way *= -1;
           rc_Ice.nextFree.transform.position = new Vector3(way * 25, Random.Range(-15f, 1f), 95);

@@ -1454,6 +1454,7 @@ public class DataSave : MonoSingleton<DataSave>
         }
 
         OpenData();
+        currentTime = Time.realtimeSinceStartup;    // 나가 있던 시간은 OpenData 에서 뺐음
         
         MonoSingleton<GoogleIABEventListener>.inst.queryAllPurchases();
 

@@ -543,7 +543,6 @@ public class ProfileScript : MonoBehaviour
         string sSpriteName = string.Empty;
 
         string sCode = PlayerPrefs.GetString("ProfileFace");
-        cFaceInfoList_.Clear();
         if(sCode == string.Empty || sCode.Contains("fc") == false)
         {
             sCollectionName = "default";

@@ -1389,7 +1389,7 @@ public class RankGameManager : MonoBehaviour
     #region End Popup Methods
     public void GameEnd()
     {
-        MonoSingleton<CurrentITEM>.inst.EventOff(false); // closes a chosen item; the items used were marked when used
+        MonoSingleton<CurrentITEM>.inst.EventOff(false);
 
         MonoSingleton<GameManager1>.inst.audio.Stop();
         audio.PlayOneShot(EndAudio);

@@ -803,7 +803,6 @@ public class ShopScript : MonoBehaviour
                 break;
             default:
                 Debug.Log("Invalid Gold Type");
-                bProcess_ = false;
                 return;
         }
 

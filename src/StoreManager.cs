@@ -682,12 +682,12 @@ public class StoreManager : MonoSingleton<StoreManager>
 				nextSprite.spriteId = nextSprite.GetSpriteIdByName(Lang.GetFileName("next", string.Empty));
 				goldpinPopup.transform.Find("BtnPink").GetComponent<tk2dUIItem>().OnClick += delegate
 				{
+					MonoSingleton<DataSave>.inst.bGoldPinChanged_ = true;
 					PlayerPrefs.SetInt("GoldPinChanged", Convert.ToInt32(MonoSingleton<DataSave>.inst.bGoldPinChanged_));
 					PlayerPrefs.SetInt("GoldPinNumber", 0);
 					MonoSingleton<RubyInfo>.inst.RubyMove(30, goldpinPopup.transform.Find("ruby").position, new Vector3(2f, 19f, 0f));
 					MonoSingleton<RubyInfo>.inst.RubyChange(iRewardRuby, false);
-					MonoSingleton<DataSave>.inst.bGoldPinChanged_ = true;
-					MonoSingleton<DataSave>.inst.GoldPinNumber = 0;
+					MonoSingleton<GoldPinInfo>.inst.FastGoldPinChange(-goldPinNumber);
 					BackBoard.SetActive(false);
 					nextSprite = null;
 					goldpinText = null;

@@ -26,7 +26,6 @@ public class TimeGameRank : MonoBehaviour
         {
             // 리스트 리셋시 최고 기록도 초기화
             MonoSingleton<DataSave>.inst.highScore = 0;
-            MonoSingleton<DataSave>.inst.m_Ranking = 10; // a rank left unpaid goes with its list (not paid by the next game)
 
             RankObject[0].Score = UnityEngine.Random.Range(1300, 1500) * 10;
             RankObject[1].Score = UnityEngine.Random.Range(1000, 1299) * 10;

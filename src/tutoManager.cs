@@ -394,7 +394,7 @@ public class tutoManager : MonoBehaviour
 			
 			MonoSingleton<MoneyInfo>.inst.MoneyChange(1000);
 			
-			StartCoroutine(MonoSingleton<MoneyInfo>.inst.CoinMoving(10,Madam.transform.position.pZ(-5)
+			MonoSingleton<MoneyInfo>.inst.StartCoroutine(MonoSingleton<MoneyInfo>.inst.CoinMoving(10,Madam.transform.position.pZ(-5)
 									,MonoSingleton<MoneyInfo>.inst.CoinObject.transform.position.sZ(Madam.position.z))); 
 			
 			Destroy(gameObject);

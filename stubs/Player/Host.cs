@@ -75,6 +75,7 @@ namespace Player
 				Engine.Frame();
 				return string.Empty;
 			case "quit":
+				Engine.Pause(true);
 				Application.Quit();
 				return string.Empty;
 			case "alert":

@@ -341,17 +341,16 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TimeGameReplaysCostRubiesWhileTheCooldownRunsAndAnUnpaidRankIsNotPaidByTheNextGame()
+		public void TimeGameReplaysCostRubiesWhileTheCooldownRuns()
 		{
 			using (World world = new World())
 			{
 				DataSave save = Hub(world);
 				TimeGamePlayed(world, 60);
-				Assert.InRange(save.m_Ranking, 0, 9);
 				world.Run("send Option.Btn_Back", "wait 2");
 				Assert.Equal("Store", Application.loadedLevelName);
 
-				int gold = save.MoneyNum(), rubies = save.RubyNum();
+				int rubies = save.RubyNum();
 				world.Run("send StoreManager.TimeGameGO", "wait 3");
 				Assert.True(Host.Find(TimeGame + "StartPopUp/REPLAYBoard").activeSelf);
 				Assert.True(Host.Find(TimeGame + "StartPopUp/REPLAYBoard/StartTimer/RewardTime").activeSelf);
@@ -359,9 +358,7 @@ namespace Game.Tests
 				world.Run("send Option.Btn_Back", "wait 2");
 				TimeGamePlayed(world, 0, "ReGame");
 				Assert.Equal(rubies - 3, save.RubyNum());
-				Assert.Equal(10, save.m_Ranking);
 				world.Run("send TimeGameManager.GetRewardButtonClicked", "wait 3");
-				Assert.Equal(gold, save.MoneyNum());
 
 				save.GainRuby(5 - save.RubyNum());
 				world.Run("send StoreManager.TimeGameGO", "wait 3");

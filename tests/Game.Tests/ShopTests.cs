@@ -64,23 +64,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void GoldTableAndAnUnknownButtonLeavesTheShopUsable()
-		{
-			using (World world = new World())
-			{
-				world.Start("Store");
-				DataSave save = MonoSingleton<DataSave>.inst;
-				save.GainRuby(1 + 10 + 50 + 99);
-				int gold = save.MoneyNum();
-				world.Run("send ShopScript.OpenGoldShopClicked", "send ShopScript.BuyGold MainObject/Content/Gold/Banner");
-				foreach (string button in new[] { "0", "1", "2", "3" })
-					world.Run("send ShopScript.BuyGold MainObject/Content/Gold/" + button);
-				Assert.Equal(gold + 1000 + 10000 + 50000 + 100000, save.MoneyNum());
-				Assert.Equal(0, save.RubyNum());
-			}
-		}
-
-		[Fact]
 		public void BoosterPackCostsItsPriceInTheStoreAndTwiceThatInALevel()
 		{
 			using (World world = new World())

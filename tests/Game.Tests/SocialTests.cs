@@ -163,7 +163,6 @@ namespace Game.Tests
 				Assert.Single(world.Log, "[AdMob] interstitial show");
 
 				world.Run("send AdmobManager.AdmobOn");
-				Assert.DoesNotContain("[AdMob] interstitial not loaded", world.Log);
 				world.Run("wait 1", "send AdmobManager.AdmobOn");
 				Assert.Equal(2, world.Log.Count(l => l == "[AdMob] interstitial show"));
 

@@ -76,6 +76,19 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AfterTheTutorialTheGoldPinCounterOpensItsBoard()
+		{
+			using (World world = new World())
+			{
+				NewPlayer(world);
+				for (int i = 0; i < 11; i++)
+					world.Run("send tutoManager.Next", "wait 9");
+				world.Run("send GoldPinInfo.GoldPinPopUp");
+				Assert.True(Shown("DataSave/GoldPinBoard"));
+			}
+		}
+
+		[Fact]
 		public void ReturningPlayerOnlineLogsTheUnfinishedLevelAsStageCrashAndTheStartUpEnds()
 		{
 			using (World world = new World(offline: false))
@@ -345,6 +358,26 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void APinBoughtAfterTheLeftoverPinsTurnedIntoRubiesIsKept()
+		{
+			using (World world = new World())
+			{
+				DataSave save = Returning(world);
+				save.GoldPinNumber = 3;
+				save.bGoldPinChanged_ = false;
+				world.Run("load Store", "wait 1", "click GoldpinChange(Clone)/BtnPink");
+				tk2dSprite counter = MonoSingleton<GoldPinInfo>.inst.GoldPinSprite[0];
+				Assert.Equal("0y", counter.Collection.spriteNames[counter.spriteId]);
+				save.GainMoney(100000);
+				world.Run("send GoldPinInfo.GoldPinPopUp", "send GoldPinBoard.MoneyGoldPin1", "wait 1", "quit");
+				world.Start("Store");
+				world.Run("wait 1");
+				Assert.Null(Engine.FindPath("GoldpinChange(Clone)"));
+				Assert.Equal(1, MonoSingleton<DataSave>.inst.GoldPinNumber);
+			}
+		}
+
+		[Fact]
 		public void KoreanPhoneGetsKoreanTextsAndTheLangCouponSwitchesLanguage()
 		{
 			using (World world = new World(offline: false))
@@ -382,6 +415,20 @@ namespace Game.Tests
 				Assert.True(Shown("Option/pause"));
 				Assert.Equal(0f, Time.timeScale);
 				Assert.True(MonoSingleton<DataSave>.inst.GetCurUTCTime() > new DateTime(2001, 1, 1));
+			}
+		}
+
+		[Fact]
+		public void APauseLowersARunningSaleByTheTimeAwayOnce()
+		{
+			using (World world = new World())
+			{
+				Returning(world);
+				Sale(world, 2000, 300);
+				world.Run("pause");
+				PlayerPrefs.SetString("lastTime", (DateTime.Now.Ticks - 20 * TimeSpan.TicksPerSecond).ToString());
+				world.Run("wait 20", "resume", "wait 5");
+				Assert.InRange(MonoSingleton<DataSave>.inst.ShopInfo[0].ShopTime, 271, 275);
 			}
 		}
 
