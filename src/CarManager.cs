@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-// 오늘의 룰렛 자동차: 룰렛 팝업을 닫으면 화면 밖으로 달려 나감
+// 룰렛 자동차: 팝업을 닫으면 화면 밖으로 달려 나감
 public class CarManager : MonoSingleton<CarManager>
 {
 	public float fRunDistance = 40f;

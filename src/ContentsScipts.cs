@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// 스테이지 지도의 스테이지 한 칸. 오브젝트 이름은 "stage"+이름 기록과 같은 "A-B" (LevelManager.GetStageName 참고)
+// 스테이지 지도의 한 칸. 이름은 "A-B" (LevelManager.GetStageName)
 public class ContentsScipts : MonoBehaviour
 {
 	public int iStage;          // 챕터 (레벨 10개 단위, 0부터)
@@ -10,22 +10,25 @@ public class ContentsScipts : MonoBehaviour
 	public GameObject Money;
 	public tk2dSprite DDungImg;
 
-	// 씬에서 정하는 값: 옷 판매 금액, 판매 시간(초). 스테이지 가격은 LevelManager.GetLevelPrice
+	// 옷 판매 금액, 판매 시간(초)
 	public int iSellMoney = 2000;
 	public int iSellTime = 300;
 
 	void Awake()
 	{
-		// "A-B" 는 레벨 (A-1)*68 + B + 1, 340 이후는 레벨 번호 그대로 (LevelManager.GetStageName 참고)
+		// "A-B" 는 (A-1)*68 + B + 1 레벨, 340 이후는 번호 그대로
 		string[] sTokens = name.Split('-');
 		int iA, iB, iLevel = 0;
-		if (sTokens.Length == 2 && int.TryParse(sTokens[0], out iA) && int.TryParse(sTokens[1], out iB)) {
+		if (sTokens.Length == 2 && int.TryParse(sTokens[0], out iA) && int.TryParse(sTokens[1], out iB))
+		{
 			iLevel = (iA - 1) * 68 + iB + 1;
 		}
-		else if (sTokens.Length == 1) {
+		else if (sTokens.Length == 1)
+		{
 			int.TryParse(name, out iLevel);
 		}
-		if (iLevel > 0) {
+		if (iLevel > 0)
+		{
 			iStage = (iLevel - 1) / 10;
 			iStageLevel = (iLevel - 1) % 10;
 		}

@@ -14,7 +14,8 @@ public class DDungAnim : MonoSingleton<DDungAnim>
 	void Awake()
 	{
 		cAnimator_ = GetComponent<tk2dSpriteAnimator>();
-		if (audioMisingSource == null) {
+		if (audioMisingSource == null)
+		{
 			audioMisingSource = GetComponent<AudioSource>();
 		}
 	}
@@ -39,7 +40,8 @@ public class DDungAnim : MonoSingleton<DDungAnim>
 		StopCoroutine("DGood");
 		AnimPlaying = true;
 		cAnimator_.Play("DFail");
-		if (!MonoSingleton<DataSave>.inst.b_SBGX) {
+		if (!MonoSingleton<DataSave>.inst.b_SBGX)
+		{
 			audioMisingSource.Play();
 		}
 	}

@@ -8,8 +8,20 @@ using Facebook;
 public class FacebookScript : MonoBehaviour
 {
 	// 요청 data 에 이름 그대로 실리는 값
-	public enum RequestType { eInvite, eSend, eAskFor, eRequestKey, eResponseKey }
-	public enum ObjectType { eRuby, eKey }
+	public enum RequestType
+	{
+		eInvite,
+		eSend,
+		eAskFor,
+		eRequestKey,
+		eResponseKey
+	}
+
+	public enum ObjectType
+	{
+		eRuby,
+		eKey
+	}
 
 	public static Dictionary<string, FBFriendInfo> cFriendInfoList_ = new Dictionary<string, FBFriendInfo>();
 	public static Dictionary<string, Sprite> cPictureMap_ = new Dictionary<string, Sprite>();
@@ -17,13 +29,13 @@ public class FacebookScript : MonoBehaviour
 	public bool bGetFriendInfoComplete_ = false;
 	public bool bCheckRewardComplete_ = false;
 
-	// 씬에서 정하는 값: 친구 수 보상(친구 1, 5, 10명일 때 루비), 하루에 친구에게 받을 수 있는 루비
+	// 친구 수 보상 루비, 하루에 받을 수 있는 루비
 	public int[] iFriendRewardRuby_ = { 1, 5, 10 };
 	public int iDailyRubyLimit_ = 10;
 
 	private static readonly int[] iFriendRewardCount_ = { 1, 5, 10 };
 
-	// 씬의 부품: 로그인 안내 팝업(DataSave 가 이름으로 찾음), 받은 요청 한 줄의 틀 (둘 다 처음엔 꺼져 있음)
+	// 로그인 안내 팝업, 받은 요청 한 줄의 틀
 	public GameObject LoginPopup;
 	public GameObject RequestTemplate;
 
@@ -31,11 +43,13 @@ public class FacebookScript : MonoBehaviour
 
 	void Awake()
 	{
-		if (!FB.IsInitialized) {
+		if (!FB.IsInitialized)
+		{
 			FB.Init(null);
 		}
 		// 로그인하지 않았으면 친구도 없음
-		if (!FB.IsLoggedIn) {
+		if (!FB.IsLoggedIn)
+		{
 			cFriendInfoList_.Clear();
 		}
 	}
@@ -49,10 +63,12 @@ public class FacebookScript : MonoBehaviour
 
 	void OnFriendInfos(FBResult cResult)
 	{
-		if (string.IsNullOrEmpty(cResult.Error) && !string.IsNullOrEmpty(cResult.Text)) {
+		if (string.IsNullOrEmpty(cResult.Error) && !string.IsNullOrEmpty(cResult.Text))
+		{
 			Dictionary<string, object> cJson = Facebook.MiniJSON.Json.Deserialize(cResult.Text) as Dictionary<string, object>;
 			cFriendInfoList_.Clear();
-			foreach (object cItem in (List<object>)cJson["data"]) {
+			foreach (object cItem in (List<object>)cJson["data"])
+			{
 				Dictionary<string, object> cFriend = (Dictionary<string, object>)cItem;
 				FBFriendInfo cInfo = new FBFriendInfo();
 				cInfo.sFriendID_ = cFriend["id"].ToString();
@@ -61,24 +77,28 @@ public class FacebookScript : MonoBehaviour
 				cFriendInfoList_[cInfo.sFriendID_] = cInfo;
 			}
 		}
-		else {
+		else
+		{
 			Debug.Log("* Facebook: friends not loaded " + cResult.Error);
 		}
 		bGetFriendInfoComplete_ = true;
 	}
 
-	// 친구 수가 1, 5, 10명을 처음 넘으면 루비 보상. 받은 요청함도 읽음
+	// 친구 수 보상 (1, 5, 10명). 받은 요청함도 읽음
 	public void CheckFriendCount()
 	{
 		int iFriendCount = cFriendInfoList_.Count;
 		DataSave cData = MonoSingleton<DataSave>.inst;
-		for (int i = 0; i < iFriendRewardCount_.Length; ++i) {
-			if (cData.iFacebookFriendCount_ < iFriendRewardCount_[i] && iFriendRewardCount_[i] <= iFriendCount) {
+		for (int i = 0; i < iFriendRewardCount_.Length; ++i)
+		{
+			if (cData.iFacebookFriendCount_ < iFriendRewardCount_[i] && iFriendRewardCount_[i] <= iFriendCount)
+			{
 				Debug.Log("* Facebook: " + Lang.Get("FACEBOOK_REWARD_MSG" + (i + 1)));
 				MonoSingleton<RubyInfo>.inst.FastRubyChange(iFriendRewardRuby_[i], false, string.Empty, string.Empty);
 			}
 		}
-		if (cData.iFacebookFriendCount_ < iFriendCount) {
+		if (cData.iFacebookFriendCount_ < iFriendCount)
+		{
 			cData.iFacebookFriendCount_ = iFriendCount;
 			PlayerPrefs.SetInt("FBFriendCount", iFriendCount);
 		}
@@ -87,23 +107,26 @@ public class FacebookScript : MonoBehaviour
 		bCheckRewardComplete_ = true;
 	}
 
-	// 받은 요청마다 RequestTemplate 을 복제해 한 줄씩 만듦. 7일 지난 요청은 지움
+	// 받은 요청을 한 줄씩 만듦. 7일 지난 요청은 지움
 	void OnRequests(FBResult cResult)
 	{
-		if (!string.IsNullOrEmpty(cResult.Error) || string.IsNullOrEmpty(cResult.Text)) {
+		if (!string.IsNullOrEmpty(cResult.Error) || string.IsNullOrEmpty(cResult.Text))
+		{
 			Debug.Log("* Facebook: requests not loaded " + cResult.Error);
 			return;
 		}
 		Transform cContainer = transform.Find("Requests");
 		Dictionary<string, object> cJson = Facebook.MiniJSON.Json.Deserialize(cResult.Text) as Dictionary<string, object>;
-		foreach (object cItem in (List<object>)cJson["data"]) {
+		foreach (object cItem in (List<object>)cJson["data"])
+		{
 			GameObject cRow = UnityEngine.Object.Instantiate(RequestTemplate) as GameObject;
 			cRow.transform.parent = cContainer;
 			cRow.SetActive(true);
 			FBRequestScript cRequest = cRow.GetComponent<FBRequestScript>();
 			cRequest.Parse(gameObject, (Dictionary<string, object>)cItem);
 			cRow.name = cRequest.GetRequestKey();
-			if (cRequest.IsOutDated()) {
+			if (cRequest.IsOutDated())
+			{
 				cRequest.DeleteThis();
 				continue;
 			}
@@ -116,15 +139,17 @@ public class FacebookScript : MonoBehaviour
 		cRequestList_.Remove(cRequestObject);
 	}
 
-	// 하루에 받을 수 있는 루비 확인. bCheckOnly 가 false 면 받은 것으로 기록함
+	// 하루에 받을 루비 확인. bCheckOnly 가 false 면 기록함
 	public bool CheckEnableToReceiveRuby(int iValue, bool bCheckOnly)
 	{
 		int iDayCode = BraroRa.Time.GetDayCode(BraroRa.Time.GetCurrentUTC());
 		int iReceived = (PlayerPrefs.GetInt("FBRubyDay", -1) == iDayCode) ? PlayerPrefs.GetInt("FBRubyCount", 0) : 0;
-		if (iReceived + iValue > iDailyRubyLimit_) {
+		if (iReceived + iValue > iDailyRubyLimit_)
+		{
 			return false;
 		}
-		if (!bCheckOnly) {
+		if (!bCheckOnly)
+		{
 			PlayerPrefs.SetInt("FBRubyDay", iDayCode);
 			PlayerPrefs.SetInt("FBRubyCount", iReceived + iValue);
 		}
@@ -142,35 +167,39 @@ public class FacebookScript : MonoBehaviour
 		MonoSingleton<StoreManager>.inst.FaceBookObject.SetActive(false);
 	}
 
-	// 페이스북 버튼 (StoreManager.FacebookButton): 로그인 돼 있으면 팝업을 열고, 아니면 로그인함
+	// 페이스북 버튼: 로그인 돼 있으면 팝업, 아니면 로그인
 	public void OpenButtonClicked()
 	{
 		MonoSingleton<DataSave>.inst.ClickaudioPlay();
-		if (FB.IsLoggedIn) {
+		if (FB.IsLoggedIn)
+		{
 			MonoSingleton<StoreManager>.inst.FaceBookObject.SetActive(true);
 		}
-		else {
+		else
+		{
 			FB.Login("public_profile,user_friends", OnLogin);
 		}
 	}
 
-	// 로그인 결과: 계정을 기록하고 친구와 받은 요청을 읽은 뒤 안내 팝업을 보여줌
+	// 로그인 결과: 친구와 요청을 읽고 안내 팝업
 	void OnLogin(FBResult cResult)
 	{
-		if (!FB.IsLoggedIn) {
+		if (!FB.IsLoggedIn)
+		{
 			Debug.Log("* Facebook: login failed " + cResult.Error);
 			return;
 		}
 		PlayerPrefs.SetString("FBUserID", FB.UserId);
 		bGetFriendInfoComplete_ = false;
-		FB.API("/me/friends", HttpMethod.GET, delegate(FBResult cFriends) {
+		FB.API("/me/friends", HttpMethod.GET, delegate(FBResult cFriends)
+		{
 			OnFriendInfos(cFriends);
 			CheckFriendCount();
 		});
 		LoginPopup.SetActive(true);
 	}
 
-	// 로그인 안내 팝업의 확인: 닫고 페이스북 팝업을 엶
+	// 안내 팝업 확인: 페이스북 팝업을 엶
 	public void LoginPopupOkButtonClicked()
 	{
 		MonoSingleton<DataSave>.inst.ClickaudioPlay();
@@ -178,7 +207,7 @@ public class FacebookScript : MonoBehaviour
 		MonoSingleton<StoreManager>.inst.FaceBookObject.SetActive(true);
 	}
 
-	// 미션 보드에서: 다음에 열 스테이지의 열쇠를 친구에게 요청
+	// 다음 스테이지 열쇠 요청
 	public void RequestKeyClicked()
 	{
 		int iStage = MonoSingleton<MissionBoardManager>.inst.LockCount + 1;
@@ -186,7 +215,7 @@ public class FacebookScript : MonoBehaviour
 			string.Format(Lang.Get("REQUEST_KEY_MSG"), iStage), string.Format(Lang.Get("REQUEST_KEY_TITLE"), iStage));
 	}
 
-	// 팝업의 메뉴 (게임의 글 INVITE_MENU, REQUEST_MENU, SEND_MENU): 초대, 루비 조르기, 루비 선물하기
+	// 팝업 메뉴: 초대, 루비 조르기, 루비 선물
 	public void InviteClicked()
 	{
 		SendRequest(RequestType.eInvite, ObjectType.eRuby, 0, Lang.Get("INVITE"), Lang.Get("INVITE_MENU"));
@@ -202,7 +231,7 @@ public class FacebookScript : MonoBehaviour
 		SendRequest(RequestType.eSend, ObjectType.eRuby, 1, Lang.Get("SEND_RUBY"), Lang.Get("SEND_MENU"));
 	}
 
-	// 친구를 고르는 요청 (받는 사람은 페이스북이 고르게 함)
+	// 받는 친구는 페이스북에서 고름
 	void SendRequest(RequestType eRequestType, ObjectType eObjectType, int iValue, string sMessage, string sTitle)
 	{
 		MonoSingleton<DataSave>.inst.ClickaudioPlay();

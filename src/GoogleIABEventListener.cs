@@ -1,14 +1,16 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-// 인앱 결제 결과를 받아 상품을 지급하는 곳 (씬 전환에도 남음)
+// 인앱 결제 결과로 상품 지급 (씬이 바뀌어도 남음)
 public class GoogleIABEventListener : MonoSingleton<GoogleIABEventListener>
 {
-	private static readonly string[] sProductIDs = {
+	private static readonly string[] sProductIDs =
+	{
 		"com.zenlalix.ddungruby5", "com.zenlalix.ddungruby50", "com.zenlalix.ddungruby100", "com.zenlalix.ddungruby250",
 		"com.zenlalix.ddungruby500", "com.zenlalix.ddungruby200", "com.zenlalix.ddungroulette", "com.zenlalix.bonusroulette",
 		"com.zenlalix.levelroulette", "com.zenlalix.ddunggoldpin1", "com.zenlalix.ddunggoldpin10", "com.zenlalix.ddunggoldpin30",
-		"com.zenlalix.ddunggoldpin50" };
+		"com.zenlalix.ddunggoldpin50"
+	};
 
 	void Awake()
 	{
@@ -31,7 +33,7 @@ public class GoogleIABEventListener : MonoSingleton<GoogleIABEventListener>
 		GoogleIABManager.consumePurchaseSucceededEvent -= consumePurchaseSucceededEvent;
 	}
 
-	// 받지 못한(소비하지 않은) 구매가 남아 있으면 소비해서 지급함
+	// 소비 안 된 구매가 남아 있으면 소비해서 지급
 	public void queryAllPurchases()
 	{
 		GoogleIAB.queryInventory(sProductIDs);
@@ -39,7 +41,8 @@ public class GoogleIABEventListener : MonoSingleton<GoogleIABEventListener>
 
 	void queryInventorySucceededEvent(List<GooglePurchase> cPurchases)
 	{
-		foreach (GooglePurchase cPurchase in cPurchases) {
+		foreach (GooglePurchase cPurchase in cPurchases)
+		{
 			GoogleIAB.consumeProduct(cPurchase.productId);
 		}
 	}
@@ -55,11 +58,12 @@ public class GoogleIABEventListener : MonoSingleton<GoogleIABEventListener>
 		Debug.Log("* IAB: purchase failed - " + sError);
 	}
 
-	// 상품 번호에 따라 받는 곳으로 보냄 (룰렛 횟수는 그 룰렛 씬에서만)
+	// 상품별 지급 (룰렛 횟수는 그 씬에서만)
 	void consumePurchaseSucceededEvent(GooglePurchase cPurchase)
 	{
 		string sScene = Application.loadedLevelName;
-		switch (cPurchase.productId) {
+		switch (cPurchase.productId)
+		{
 			case "com.zenlalix.ddungruby200": MonoSingleton<RubyEventBoard>.inst.GetRuby200(cPurchase.orderId); break;
 			case "com.zenlalix.ddungroulette": if (sScene == "Roulette") MonoSingleton<RouletteManager>.inst.GetRoulettePurchased(cPurchase.productId, cPurchase.orderId); break;
 			case "com.zenlalix.bonusroulette": if (sScene == "BonusRoullete") MonoSingleton<BounsRouletteManager>.inst.GetRoullet(); break;

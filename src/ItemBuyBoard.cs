@@ -12,7 +12,8 @@ public class ItemBuyBoard : MonoBehaviour
 		MonoSingleton<DataSave>.inst.ClickaudioPlay();
 		gameObject.SetActive(false);
 
-		if (MonoSingleton<DataSave>.inst.RubyNum() < ItemPrice) {
+		if (MonoSingleton<DataSave>.inst.RubyNum() < ItemPrice)
+		{
 			MonoSingleton<DataSave>.inst.InAppBoardOn();
 			return;
 		}

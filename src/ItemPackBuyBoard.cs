@@ -19,7 +19,8 @@ public class ItemPackBuyBoard : MonoBehaviour
 		MonoSingleton<DataSave>.inst.ClickaudioPlay();
 		gameObject.SetActive(false);
 
-		if (MonoSingleton<DataSave>.inst.RubyNum() < RubyCount) {
+		if (MonoSingleton<DataSave>.inst.RubyNum() < RubyCount)
+		{
 			MonoSingleton<DataSave>.inst.InAppBoardOn();
 			return;
 		}
@@ -40,8 +41,10 @@ public class ItemPackBuyBoard : MonoBehaviour
 	// 아이콘으로 아이템 번호를 찾아 개수를 더함
 	void AddItem(tk2dSprite cIcon, int iCount)
 	{
-		for (int i = 0; i < sItemIcons.Length; ++i) {
-			if (cIcon.spriteId == cIcon.GetSpriteIdByName(sItemIcons[i])) {
+		for (int i = 0; i < sItemIcons.Length; ++i)
+		{
+			if (cIcon.spriteId == cIcon.GetSpriteIdByName(sItemIcons[i]))
+			{
 				PlayerPrefs.SetInt("ITEM" + i, PlayerPrefs.GetInt("ITEM" + i, 0) + iCount);
 				return;
 			}

@@ -1,4 +1,4 @@
-// 내장 레벨 한 개의 정보. 값 형식이라 LevelManager.SetupLevelInfo 가 한 변수를 다시 채워 Add 해도 레벨마다 따로 저장됨
+// 레벨 하나의 정보 (값 형식이라 Add 할 때 복사됨)
 public struct LevelInfo
 {
 	public int iLevel;

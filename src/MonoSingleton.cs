@@ -5,15 +5,18 @@ public class MonoSingleton<T> : MonoBehaviour where T : MonoBehaviour
 {
 	private static T cInstance_;
 
-	// 살아있는 인스턴스를 돌려줌. 없으면 씬에서 찾고, 그래도 없으면 새로 만듦
+	// 없으면 씬에서 찾고, 그래도 없으면 만듦
 	public static T inst
 	{
-		get {
-			if (cInstance_ == null) {
+		get
+		{
+			if (cInstance_ == null)
+			{
 				cInstance_ = Object.FindObjectOfType(typeof(T)) as T;
 			}
-			if (cInstance_ == null) {
-				// 꺼진 채로 붙여서 Awake 안에서 inst 를 불러도 이 인스턴스가 보이게 함
+			if (cInstance_ == null)
+			{
+				// 꺼진 채로 붙여야 Awake 에서 inst 를 불러도 이것이 보임
 				GameObject cObject = new GameObject(typeof(T).Name);
 				cObject.SetActive(false);
 				cInstance_ = cObject.AddComponent<T>();

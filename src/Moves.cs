@@ -11,10 +11,11 @@ public class Moves : MonoBehaviour
 		ShowCount();
 	}
 
-	// 플레이어가 한 번 움직일 때마다 하나 줄임
+	// 한 번 움직일 때마다 하나 줄임
 	public void MoveChange()
 	{
-		if (MoveCount > 0) {
+		if (MoveCount > 0)
+		{
 			MoveCount--;
 		}
 		ShowCount();

@@ -12,18 +12,22 @@ public class ObjectRecycler
 	{
 		cPrefab_ = go;
 		cParent_ = parent;
-		for (int i = 0; i < totalObjectsAtStart; ++i) {
+		for (int i = 0; i < totalObjectsAtStart; ++i)
+		{
 			CreateObject().SetActive(false);
 		}
 	}
 
-	// 쉬고 있는(꺼진) 사본 하나를 켜서 돌려줌. 모두 쓰는 중이면 하나 더 만듦
+	// 꺼진 사본 하나를 켜서 줌. 없으면 하나 더 만듦
 	public GameObject nextFree
 	{
-		get {
+		get
+		{
 			cObjects_.RemoveAll(o => o == null);
-			foreach (GameObject cObject in cObjects_) {
-				if (!cObject.activeSelf) {
+			foreach (GameObject cObject in cObjects_)
+			{
+				if (!cObject.activeSelf)
+				{
 					cObject.SetActive(true);
 					return cObject;
 				}
@@ -37,7 +41,8 @@ public class ObjectRecycler
 	private GameObject CreateObject()
 	{
 		GameObject cObject = Object.Instantiate(cPrefab_) as GameObject;
-		if (cParent_ != null) {
+		if (cParent_ != null)
+		{
 			cObject.transform.parent = cParent_;
 		}
 		cObjects_.Add(cObject);

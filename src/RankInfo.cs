@@ -14,18 +14,21 @@ public class RankInfo
 	{
 	}
 
-	// 서버 rankingtop 항목: rank, score, name(UTF-8 의 base64url), face("collection/sprite")
+	// 서버의 rankingtop 한 줄 (name 은 base64url)
 	public RankInfo(Hashtable cRanker)
 	{
 		iRank_ = Convert.ToInt32(cRanker["rank"].ToString());
 		iScore_ = Convert.ToInt32(cRanker["score"].ToString());
-		try {
+		try
+		{
 			sUserName_ = Encoding.UTF8.GetString(BraroRa.Utils.Base64UrlDecode(cRanker["name"].ToString()));
 		}
-		catch (Exception) {
+		catch (Exception)
+		{
 			sUserName_ = "Unknown";
 		}
-		if (cRanker["face"] != null) {
+		if (cRanker["face"] != null)
+		{
 			sFaceName_ = cRanker["face"].ToString();
 		}
 	}

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using System.Collections.Concurrent;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
@@ -13,24 +12,25 @@ namespace BraroRa
 	// 서버 통신과 암호화 도우미
 	public static class Utils
 	{
-		// 설정: 서버 주소(GAME_SERVER 또는 GAME_SERVER_PORT)와 AES 키(GAME_AES_KEY). 서버 쪽도 같은 설정을 읽음
+		// 서버 주소는 GAME_SERVER(또는 GAME_SERVER_PORT), 키는 GAME_AES_KEY
 		public const int DefaultServerPort = 8765;
 		public const string DefaultAESKey = "galsafen-local-aes-key";
 
 		private static readonly HttpClient cHttp_ = new HttpClient() { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
 
-		// 끝이 '/' 인 서버 주소. 요청 주소는 여기에 끝점 키(galsafen, time.galsafen ...)를 붙인 것
+		// 끝이 '/' 인 서버 주소
 		public static string GetServerAddress()
 		{
 			string sServer = Environment.GetEnvironmentVariable("GAME_SERVER");
-			if (string.IsNullOrEmpty(sServer)) {
+			if (string.IsNullOrEmpty(sServer))
+			{
 				string sPort = Environment.GetEnvironmentVariable("GAME_SERVER_PORT");
 				sServer = "http://127.0.0.1:" + (string.IsNullOrEmpty(sPort) ? DefaultServerPort.ToString() : sPort) + "/";
 			}
 			return sServer.EndsWith("/") ? sServer : sServer + "/";
 		}
 
-		// 키 문자열의 SHA-256 (AES-256)
+		// 키 문자열의 SHA-256
 		private static byte[] GetKey()
 		{
 			string sKey = Environment.GetEnvironmentVariable("GAME_AES_KEY");
@@ -38,12 +38,13 @@ namespace BraroRa
 		}
 
 		/// <summary>
-		/// <b>AES-256-CBC(PKCS7) 암호화</b>
-		/// <para>결과는 IV(16바이트) + 암호문. bFlag 가 true 면 base64url(패딩 없음, data= 본문에 그대로 씀), false 면 표준 base64</para>
+		/// AES 암호화 (IV + 암호문)
+		/// bFlag 가 true 면 base64url, false 면 표준 base64
 		/// </summary>
 		public static string EncryptAES(string sPlain, bool bFlag = true)
 		{
-			using (Aes cAes = Aes.Create()) {
+			using (Aes cAes = Aes.Create())
+			{
 				cAes.Key = GetKey();
 				cAes.GenerateIV();
 				byte[] pCipher = cAes.EncryptCbc(Encoding.UTF8.GetBytes(sPlain), cAes.IV);
@@ -54,11 +55,12 @@ namespace BraroRa
 			}
 		}
 
-		// 두 형식(base64url, base64) 모두 읽음
+		// 두 형식 모두 읽음
 		public static string DecryptAES(string sData)
 		{
 			byte[] pData = Base64UrlDecode(sData);
-			using (Aes cAes = Aes.Create()) {
+			using (Aes cAes = Aes.Create())
+			{
 				cAes.Key = GetKey();
 				byte[] pIV = new byte[16];
 				Buffer.BlockCopy(pData, 0, pIV, 0, 16);
@@ -78,13 +80,13 @@ namespace BraroRa
 			return Convert.FromBase64String(s + new string('=', (4 - s.Length % 4) % 4));
 		}
 
-		// 두 시각의 날짜(일) 차이
+		// 날짜 차이(일)
 		public static int GetDayDifference(DateTime cNow, DateTime cLast)
 		{
 			return (cNow.Date - cLast.Date).Days;
 		}
 
-		// 콜라이더가 화면에 그려지는 영역 (GUI 좌표: 왼쪽 위가 원점)
+		// 콜라이더의 화면 영역 (GUI 좌표)
 		public static Rect GetScreenRenderRect(BoxCollider2D cCollider)
 		{
 			Vector2 vCenter = cCollider.center;
@@ -102,21 +104,23 @@ namespace BraroRa
 		}
 
 		/// <summary>
-		/// <b>서버에 동기로 POST 함</b>
-		/// <para>sHost 는 끝점 키, sData 는 application/x-www-form-urlencoded 본문. 성공하면 sResult 에 응답(JSON 글자)</para>
-		/// <para>iRetry 는 시도 횟수, iTimeoutMs 는 한 번의 제한 시간. bSecureMode 는 주소 설정의 scheme 이 정함</para>
+		/// 서버에 동기로 POST
+		/// iRetry 는 시도 횟수, iTimeoutMs 는 한 번의 제한 시간 (bSecureMode 는 주소 설정이 정함)
 		/// </summary>
 		public static bool ReadWebString(string sHost, string sData, ref string sResult, ref string sError, bool bSecureMode = true, int iRetry = 1, int iTimeoutMs = 3000)
 		{
-			if (Application.internetReachability == NetworkReachability.NotReachable) {
+			if (Application.internetReachability == NetworkReachability.NotReachable)
+			{
 				sError = "Network is not reachable";
 				return false;
 			}
 
 			string sUrl = GetServerAddress() + sHost;
-			for (int i = 0; i < Math.Max(1, iRetry); ++i) {
+			for (int i = 0; i < Math.Max(1, iRetry); ++i)
+			{
 				string sBody = Post(sUrl, sData, iTimeoutMs, out sError);
-				if (sBody != null) {
+				if (sBody != null)
+				{
 					sResult = sBody;
 					return true;
 				}
@@ -125,45 +129,40 @@ namespace BraroRa
 			return false;
 		}
 
-		/// <summary>
-		/// <b>기다리지 않고 POST 함</b>
-		/// <para>cCallback(성공, 응답 또는 오류)은 주어진 경우 메인 스레드(다음 프레임)에서 불림</para>
-		/// </summary>
-		public static void PostAsync(string sHost, string sData, bool bSecureMode, int iTimeoutMs, Action<bool, string> cCallback)
+		// 기다리지 않는 POST (응답은 안 봄)
+		public static void PostAsync(string sHost, string sData, bool bSecureMode, int iTimeoutMs)
 		{
-			if (Application.internetReachability == NetworkReachability.NotReachable) {
-				if (cCallback != null) cCallback(false, "Network is not reachable");
+			if (Application.internetReachability == NetworkReachability.NotReachable)
+			{
 				return;
 			}
 
 			string sUrl = GetServerAddress() + sHost;
-			if (cCallback != null) {
-				CallbackRunner.Prepare();
-			}
-			Task.Run(() => {
+			Task.Run(() =>
+			{
 				string sError;
-				string sBody = Post(sUrl, sData, iTimeoutMs, out sError);
-				if (cCallback != null) {
-					CallbackRunner.cQueue_.Enqueue(() => cCallback(sBody != null, sBody ?? sError));
-				}
+				Post(sUrl, sData, iTimeoutMs, out sError);
 			});
 		}
 
-		// 로그 한 건을 "log.galsafen" 에 보냄 (기다리지 않음)
+		// 로그는 "log.galsafen" 으로
 		public static void SendLog(Hashtable cData)
 		{
-			PostAsync("log.galsafen", "data=" + EncryptAES(JSON.JsonEncode(cData), true), true, 3000, null);
+			PostAsync("log.galsafen", "data=" + EncryptAES(JSON.JsonEncode(cData), true), true, 3000);
 		}
 
-		// 실패하면 null 과 오류 메시지
+		// 실패하면 null
 		private static string Post(string sUrl, string sData, int iTimeoutMs, out string sError)
 		{
-			try {
+			try
+			{
 				using (CancellationTokenSource cCancel = new CancellationTokenSource(iTimeoutMs > 0 ? iTimeoutMs : 3000))
 				using (StringContent cContent = new StringContent(sData ?? string.Empty, Encoding.UTF8, "application/x-www-form-urlencoded"))
-				using (HttpResponseMessage cResponse = cHttp_.PostAsync(sUrl, cContent, cCancel.Token).GetAwaiter().GetResult()) {
+				using (HttpResponseMessage cResponse = cHttp_.PostAsync(sUrl, cContent, cCancel.Token).GetAwaiter().GetResult())
+				{
 					string sBody = cResponse.Content.ReadAsStringAsync(cCancel.Token).GetAwaiter().GetResult();
-					if (!cResponse.IsSuccessStatusCode) {
+					if (!cResponse.IsSuccessStatusCode)
+					{
 						sError = string.Format("HTTP {0} : {1}", (int)cResponse.StatusCode, sUrl);
 						return null;
 					}
@@ -171,37 +170,15 @@ namespace BraroRa
 					return sBody;
 				}
 			}
-			catch (OperationCanceledException) {
+			catch (OperationCanceledException)
+			{
 				sError = "Timeout : " + sUrl;
 				return null;
 			}
-			catch (Exception e) {
+			catch (Exception e)
+			{
 				sError = e.Message;
 				return null;
-			}
-		}
-
-		// PostAsync 콜백을 메인 스레드에서 실행하는 숨은 오브젝트
-		private class CallbackRunner : MonoBehaviour
-		{
-			public static readonly ConcurrentQueue<Action> cQueue_ = new ConcurrentQueue<Action>();
-			private static CallbackRunner cRunner_;
-
-			public static void Prepare()
-			{
-				if (cRunner_ == null) {
-					GameObject cObject = new GameObject("BraroRa.Utils");
-					UnityEngine.Object.DontDestroyOnLoad(cObject);
-					cRunner_ = cObject.AddComponent<CallbackRunner>();
-				}
-			}
-
-			void Update()
-			{
-				Action cAction;
-				while (cQueue_.TryDequeue(out cAction)) {
-					cAction();
-				}
 			}
 		}
 	}
