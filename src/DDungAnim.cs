@@ -14,10 +14,6 @@ public class DDungAnim : MonoSingleton<DDungAnim>
 	void Awake()
 	{
 		cAnimator_ = GetComponent<tk2dSpriteAnimator>();
-		if (audioMisingSource == null)
-		{
-			audioMisingSource = GetComponent<AudioSource>();
-		}
 	}
 
 	public void DNomal()

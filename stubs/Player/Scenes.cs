@@ -19,9 +19,9 @@ namespace Player
 			{ "Title", new[] { "TitleManager" } },
 			{ "Store", new[] { "MoneyInfo", "GoldPinInfo", "RankGame", "StoreManager+FacebookScript", "KakaoLinkManager", "GlobalLinkManager", "EventOffManager", "StarEventScript", "StarEventResultScript", "BoxGame", "SwimGame", "RoulletBtn", "OneAdayManager", "RankModeScript",
 				"RubyInfo", "CurrentITEM", "Option", "ShopScript", "AttendScript", "InventoryScript", "RookieScript", "ProfileScript", "DailyRubyScript", "LEFT_UI/ROOKIE" } },
-			{ "RankGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "GameManager1", "ShopScript" } },
-			{ "GameScene", new[] { "GameManager1", "GameRoleTuto", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },   // its Option is GameManager1's GameOption
-			{ "GameScene2", new[] { "GameManager1", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },
+			{ "RankGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "GameManager1", "DDungAnim", "ShopScript" } },
+			{ "GameScene", new[] { "GameManager1", "DDungAnim", "GameRoleTuto", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },   // its Option is GameManager1's GameOption
+			{ "GameScene2", new[] { "GameManager1", "DDungAnim", "MoneyInfo", "RubyInfo", "CurrentITEM", "ShopScript", "ADVIEWITEM" } },
 			{ "TimeGame", new[] { "Option", "MoneyInfo", "RubyInfo", "CurrentITEM", "TimeGameManager", "ShopScript" } },
 			{ "BoxGameScene", new[] { "Option", "MoneyInfo", "RubyInfo", "BoxGameManager", "ShopScript" } },
 			{ "CardScene", new[] { "Option", "MoneyInfo", "CardManager", "ShopScript" } },
