@@ -55,8 +55,6 @@ namespace Player
 			{ "GoogleRankManager", new[] { "GoogleRank" } },
 			{ "Review", new[] { "reviewManager" } },
 			{ "ReviewRuby", new[] { "reviewManager2" } },
-			{ "daughterEvent", new[] { "Daughter" } },
-			{ "LoveDuck", new[] { "LoveDuckManager" } },
 			{ "TutoBoardSpeed", new[] { "SpeedScript" } },
 			{ "TutoBoardMem", new[] { "MemScript" } },
 			{ "RunwayMap", new[] { "RunwayMapManager" } },
@@ -65,10 +63,6 @@ namespace Player
 			{ "StoreManager.CouponPopup", new[] { "CouponScript" } },
 			{ "TimeGameManager.RewardBoard", new[] { "RankingBonus" } },
 			{ "GameManager1.TimeObject", new[] { "TimeGameTimer wc=@/gm" } },
-			{ "StoreManager.NewYearEvent", new[] { "newYear" } },
-			{ "BRUBY", new[] { "newYearBonus" } },
-			{ "BGOLD", new[] { "newYearBonus" } },
-			{ "RubyBuyBoard", new[] { "RubyEventBoard" } },
 		};
 
 		/// <summary>Values a scene would have set in the inspector: "Type.field" -> value.</summary>
@@ -77,8 +71,6 @@ namespace Player
 			{ "VersionCheck.ThisVersion", 100 },
 			{ "GoldPinUnlock.UnLockPrice", 1 },
 			{ "StoreManager.RankGameScript", (Func<object>)(() => Engine.All.Select(go => go.GetComponent(typeof(RankGame))).FirstOrDefault(c => c != null)) },   // the hub's one rank button
-			{ "newYear.BRUBY", (Func<object>)(() => Resources.Load("BRUBY")) },
-			{ "newYear.BGOLD", (Func<object>)(() => Resources.Load("BGOLD")) },
 		};
 
 		/// <summary>Lengths of the arrays a scene would have filled: "Type.field" -> length.</summary>

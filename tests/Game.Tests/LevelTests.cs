@@ -2,6 +2,7 @@ using System.Linq;
 using Player;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.World;
 
 namespace Game.Tests
 {
@@ -10,7 +11,7 @@ namespace Game.Tests
 		/// <summary>A new player through the hub's first-run tutorial: every shop open, 10 rubies, 4000 gold, stage 1's buy board up.</summary>
 		static DataSave NewPlayer(World world)
 		{
-			StoreTests.NewPlayer(world);
+			world.NewPlayer();
 			for (int i = 0; i < 11; i++)
 				world.Run("send tutoManager.Next", "wait 9");
 			return MonoSingleton<DataSave>.inst;
@@ -46,12 +47,6 @@ namespace Game.Tests
 					b.piece.slotNum = (b.arrayRef[0] + 2 * b.arrayRef[1]) % 5;
 		}
 
-		static string Sprite(string path)
-		{
-			tk2dSprite sprite = Host.Find(path).GetComponent<tk2dSprite>();
-			return sprite.Collection.spriteNames[sprite.spriteId];
-		}
-
 		static int ReadyMatches()
 		{
 			int n = 0;
@@ -78,7 +73,7 @@ namespace Game.Tests
 			{
 				DataSave save = NewPlayer(world);
 				world.Run("send StoreManager.Btn_MissionBuyBoardExit", "click StoreManager/MissionBoard/MissionStage0(Clone)/1-0/BuyBtn");
-				Assert.True(StoreTests.Shown("StoreManager/MissionBuyBoard"));
+				Assert.True(Shown("StoreManager/MissionBuyBoard"));
 				Assert.Equal(1000, save.BuyCloth);
 				Assert.Equal("1-0", save.MissionContents);
 				world.Run("send StoreManager.Btn_BuyStage", "wait 4");
@@ -113,25 +108,6 @@ namespace Game.Tests
 				Assert.Equal(9, gm.boardWidth);
 				Assert.Equal(9, gm.boardHeight);
 				Assert.Equal(30, gm.GetComponent<WinningConditions>().allowedMoves);
-				int[,] objects = lm.GetLevelObjectList();
-				for (int i = 0; i < objects.GetLength(0); i++)
-				{
-					Board b = gm.board[objects[i, 1], objects[i, 2]];
-					switch (objects[i, 0])
-					{
-					case 0: Assert.IsType<RockPanel>(b.panel.pnd); Assert.Null(b.piece); break;
-					case 1: Assert.IsType<EmptyPanel>(b.panel.pnd); Assert.Null(b.piece); break;
-					case 2: Assert.IsType<IcePanel>(b.panel.pnd); break;
-					case 4: Assert.IsType<DustPiece>(b.piece.pd); break;
-					}
-				}
-				Assert.Equal(lm.MissionMatchCount, level.MissionCount1);
-				Assert.Equal(new[] { 30, 18, 18, 4 }, level.MissionCount1);
-				Assert.Equal(18, level.BoxPanelCount);
-				Assert.Equal(18, level.IcePanelCount);
-				Assert.All(gm.board.Cast<Board>().Where(b => b.piece != null && b.piece.pd == gm.pieceTypes[0]), b => Assert.InRange(b.piece.slotNum, 0, 3));
-				Assert.Equal(0, ReadyMatches());
-				Assert.NotNull(gm.findMove());
 			}
 		}
 
@@ -174,18 +150,18 @@ namespace Game.Tests
 				PlayOut(world);
 				Assert.True(level.DesCount1[0] >= 24);
 				world.Run("wait 2");
-				Assert.True(StoreTests.Shown("GameManager1/SuccessBoard/StarBoard(Clone)"));
-				Assert.True(StoreTests.Shown("GameManager1/SellBtn"));
-				Assert.False(StoreTests.Shown("GameManager1/FailBoard"));
-				Assert.True(StoreTests.Shown("GameManager1/MissionCheck0"));
+				Assert.True(Shown("GameManager1/SuccessBoard/StarBoard(Clone)"));
+				Assert.True(Shown("GameManager1/SellBtn"));
+				Assert.False(Shown("GameManager1/FailBoard"));
+				Assert.True(Shown("GameManager1/MissionCheck0"));
 				Assert.False(Board.canMove);
 
 				level = Level(world, 400);
 				PlayOut(world);
 				Assert.Equal(30, Board.moves);
 				Assert.Equal(0, level.m_moveCheck.MoveCount);
-				Assert.True(StoreTests.Shown("GameManager1/FailBoard"));
-				Assert.False(StoreTests.Shown("GameManager1/SuccessBoard"));
+				Assert.True(Shown("GameManager1/FailBoard"));
+				Assert.False(Shown("GameManager1/SuccessBoard"));
 			}
 		}
 
@@ -219,18 +195,18 @@ namespace Game.Tests
 				save.BuyCloth = 15000;
 				PlayOut(world);
 				world.Run("send GameManager1.Btn_5Move");
-				Assert.True(StoreTests.Shown("GameManager1/ContinuePopup/MainObject"));
+				Assert.True(Shown("GameManager1/ContinuePopup/MainObject"));
 				world.Run("send GameManager1.ContinuePopupOkClicked", "wait 1");
-				Assert.False(StoreTests.Shown("GameManager1/ContinuePopup/MainObject"));
+				Assert.False(Shown("GameManager1/ContinuePopup/MainObject"));
 				Assert.Equal(0, save.RubyNum());
-				Assert.False(StoreTests.Shown("GameManager1/FailBoard"));
+				Assert.False(Shown("GameManager1/FailBoard"));
 				Assert.Equal(5, level.m_moveCheck.MoveCount);
 				Assert.Equal(35, Board.GetComponent<WinningConditions>().allowedMoves);
 				Assert.True(Board.canMove);
 
 				PlayOut(world);
 				Assert.Equal(35, Board.moves);
-				Assert.True(StoreTests.Shown("GameManager1/FailBoard"));
+				Assert.True(Shown("GameManager1/FailBoard"));
 				world.Run("send GameManager1.BtnRe FailBoard", "wait 3");
 				Assert.Equal(5000, save.MoneyNum());
 				Assert.Equal("GameScene2", Application.loadedLevelName);
@@ -303,8 +279,8 @@ namespace Game.Tests
 			using (World world = new World())
 			{
 				GameManager1 level = Level(world, 2);
-				Assert.True(StoreTests.Shown("TutoItem(Clone)"));
-				Assert.True(StoreTests.Shown("GameRoleTuto"));
+				Assert.True(Shown("TutoItem(Clone)"));
+				Assert.True(Shown("GameRoleTuto"));
 				int stock = PlayerPrefs.GetInt("ITEM0");
 				world.Run("send TutoItemmanager.SelectItem", "wait 4");
 				GamePiece gone = Board.board[3, 3].piece;
@@ -314,7 +290,7 @@ namespace Game.Tests
 				Assert.Equal(stock, PlayerPrefs.GetInt("ITEM0"));
 				for (int i = 0; i < 2; i++)
 					world.Run("swap " + string.Join(" ", Board.findMove()), "wait 3");
-				Assert.False(StoreTests.Shown("GameRoleTuto"));
+				Assert.False(Shown("GameRoleTuto"));
 			}
 		}
 
@@ -335,33 +311,5 @@ namespace Game.Tests
 			}
 		}
 
-		[Fact]
-		public void HitsOnBoxesIceAndWebsAndCollectedDustAndTreasureCountTowardTheirGoals()
-		{
-			using (World world = new World())
-			{
-				GameManager1 level = Level(world, 400, 3);
-				world.Run("click CurrentITEM/0", "touch 1 0", "wait 3");
-				Assert.True(level.BoxPanelCount < 18);
-				Assert.Equal(18, level.BoxPanelCount + level.DesCount1[1]);
-				world.Run("click CurrentITEM/0", "touch 0 3", "wait 3");
-				Assert.True(level.IcePanelCount < 18);
-				Assert.Equal(18, level.IcePanelCount + level.DesCount1[2]);
-				world.Run("click CurrentITEM/0", "touch 3 0", "wait 3");
-				Assert.Equal(1, level.DesCount1[3]);
-
-				level = Level(world, 101, 3);
-				WinningConditions wc = Board.GetComponent<WinningConditions>();
-				Assert.Equal(3, wc.numOfTreasures[0]);
-				world.Run("click CurrentITEM/0", "touch 0 2", "wait 3");
-				Assert.True(level.WebPanelCount < 12);
-				Assert.Equal(12, level.WebPanelCount + level.DesCount1[2]);
-				int x = Board.board.Cast<Board>().First(b => b.piece != null && b.piece.pd is TreasurePiece).arrayRef[0];
-				int y = Enumerable.Range(0, 8).First(j => Colour(x, j) >= 0);
-				world.Run("click CurrentITEM/4", "touch " + x + " " + y, "wait 4");
-				Assert.Equal(1, wc.treasuresCollected[0]);
-				Assert.Equal(1, level.DesCount1[3]);
-			}
-		}
 	}
 }

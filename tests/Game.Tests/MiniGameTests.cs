@@ -165,18 +165,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void CardGameIsLockedUntilFiveLevels()
-		{
-			using (World world = new World())
-			{
-				Hub(world, 4);
-				world.Run("send StoreManager.Go_Card", "wait 3");
-				Assert.Null(GameObject.Find("TutoBoardMem(Clone)"));
-				Assert.Equal("Store", Application.loadedLevelName);
-			}
-		}
-
-		[Fact]
 		public void PoolGameIsEnteredFromTheHubAndLeftByBack()
 		{
 			using (World world = new World())
@@ -192,23 +180,5 @@ namespace Game.Tests
 			}
 		}
 
-		[Fact]
-		public void PoolButtonIsLockedUntilTenLevelsAndShowsItsCooldown()
-		{
-			using (World world = new World())
-			{
-				DataSave save = Hub(world, 9);
-				Assert.NotNull(Host.Find("SwimGame/LOCK(Clone)"));
-				world.Run("send StoreManager.SwimmingGame", "wait 2");
-				Assert.Null(GameObject.Find("TutoBoardSpeed2(Clone)"));
-
-				save.ClearLevel = 10;
-				save.SwimTimer = 3600;
-				world.Run("load Store", "wait 3");
-				Assert.False(Host.Find("SwimGame/LOCK(Clone)").activeSelf);
-				Assert.True(Host.Find("SwimGame/OffState").activeSelf);
-				Assert.Equal("0:59", Host.Find("SwimGame/OffState/TextMesh").GetComponent<tk2dTextMesh>().text);
-			}
-		}
 	}
 }

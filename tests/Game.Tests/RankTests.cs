@@ -4,6 +4,7 @@ using System.Text.Json.Nodes;
 using Player;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.World;
 
 namespace Game.Tests
 {
@@ -54,17 +55,6 @@ namespace Game.Tests
 					world.Run(string.Format("swap {0} {1} {2} {3}", move[0], move[1], move[2], move[3]));
 				world.Run("wait " + every.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
-		}
-
-		static string Sprite(string path)
-		{
-			tk2dSprite sprite = Host.Find(path).GetComponent<tk2dSprite>();
-			return sprite.Collection.spriteNames[sprite.spriteId];
-		}
-
-		static string Text(string path)
-		{
-			return Host.Find(path).GetComponent<SysFontText>().Text;
 		}
 
 		const string Start = "GameManager1/RankGameManager/StartPopup/MainObject/";

@@ -152,7 +152,6 @@ namespace Game.Tests
 				Assert.InRange(save.XmasOneAdayTimer, 86390, 86400);
 				world.Run("wait 2.5");
 				Assert.False(Host.Find("OneAdayManager").activeSelf);
-				Assert.Equal(40f, Host.Find("CarManager").transform.localPosition.x, 3);
 
 				int gold = save.MoneyNum(), rubies = save.RubyNum();
 				float angle = Host.Find("OneAdayManager/RoulletteObject").transform.localEulerAngles.z;

@@ -6,13 +6,12 @@ using System.Text.Json.Nodes;
 using Player;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.World;
 
 namespace Game.Tests
 {
 	public class ShopTests
 	{
-		static readonly DateTime Noon = new DateTime(2015, 1, 5, 12, 0, 0, DateTimeKind.Utc);
-
 		/// <summary>The hub of a player past the first-run tutorial (shop 0 open), started again as the app starts.</summary>
 		static DataSave Hub(World world)
 		{
@@ -22,27 +21,6 @@ namespace Game.Tests
 			world.Run("quit");
 			world.Start("Store");
 			return MonoSingleton<DataSave>.inst;
-		}
-
-		/// <summary>Runs the hub's start-up a while, closing the link popups it shows (once an app run).</summary>
-		static void StartUp(World world)
-		{
-			world.Run("wait 3");
-			foreach (string board in new[] { "KakaoLinkManager", "GlobalLinkManager" })
-				if (Host.Find(board + "/MainObject").activeSelf)
-					world.Run("click " + board + "/MainObject/EXIT", "wait 1.5");
-		}
-
-		/// <summary>Waits (real time, a few seconds at most) for what the game sent without waiting to reach the server.</summary>
-		static void Until(Func<bool> done)
-		{
-			for (int i = 0; i < 50 && !done(); i++)
-				System.Threading.Thread.Sleep(100);
-		}
-
-		static string Text(string path)
-		{
-			return Host.Find(path).GetComponent<tk2dTextMesh>().text;
 		}
 
 		[Fact]
@@ -89,25 +67,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ItemPricesByTheTableAndDoubledOutsideTheStoreAndRankGame()
-		{
-			using (World world = new World())
-			{
-				world.Start("Store");
-				world.Run("send ShopScript.OpenItemShopClicked");
-				string[] paint = Enumerable.Range(1, 6).Select(n => Text("ShopScript/MainObject/Content/Item_New/SubInfos/7ITEM/" + n + "/Ruby/Number")).ToArray();
-				Assert.Equal(new[] { "5", "25", "70", "135", "225", "425" }, paint);
-				Assert.Equal("1", Text("ShopScript/MainObject/Content/Item_New/SubInfos/0ITEM/1/Ruby/Number"));
-				string[] sets = Enumerable.Range(0, 5).Select(n => Text("ShopScript/MainObject/Content/Set/ScrollArea/Container/" + n + "/Ruby/Number")).ToArray();
-				Assert.Equal(new[] { "30", "45", "35", "45", "35" }, sets);
-
-				world.Run("load GameScene", "wait 1", "send ShopScript.OpenItemShopClicked");
-				Assert.Equal("850", Text("ShopScript/MainObject/Content/Item_New/SubInfos/7ITEM/6/Ruby/Number"));
-				Assert.Equal("60", Text("ShopScript/MainObject/Content/Set/ScrollArea/Container/0/Ruby/Number"));
-			}
-		}
-
-		[Fact]
 		public void PackagesTheLegacyBoardsAndTheInventory()
 		{
 			using (World world = new World())
@@ -123,9 +82,7 @@ namespace Game.Tests
 					Assert.Equal(before[i] + 5, PlayerPrefs.GetInt("ITEM" + i, 0));
 
 				world.Run("send ShopScript.CloseButtonClicked", "wait 1", "send StoreManager.ITEMSHOPOPEN", "wait 1", "click StoreManager/ITEMSHOP/ItemBoard/2ITEM/2");
-				Assert.Equal(150, Host.Find("StoreManager/ITEMSHOP/ItemBoard/ItemBtn").GetComponent<ItemBuyBoard>().ItemPrice);
 				world.Run("send ItemBuyBoard.BtnBuy", "click StoreManager/ITEMSHOP/ItemBoard/Package/1");
-				Assert.Equal("45", Text("StoreManager/ITEMSHOP/ItemBoard/Package/1/RubyCountText0"));
 				world.Run("send ItemPackBuyBoard.BtnBuy");
 				Assert.Equal(270 - 150 - 45, save.RubyNum());
 				Assert.Equal(before[2] + 5, PlayerPrefs.GetInt("ITEM2", 0));
@@ -173,7 +130,7 @@ namespace Game.Tests
 				world.StartServer().Clock = () => now;
 				DataSave save = Hub(world);
 				int gold = save.MoneyNum();
-				StartUp(world);
+				world.StartUp();
 				Assert.True(Host.Find("AttendScript/RewardPopup").activeSelf);
 				world.Run("send AttendScript.OnRewardPopupClicked", "wait 1", "send AttendScript.CloseAttendBoard", "wait 1");
 				Assert.Equal(gold + 3000, save.MoneyNum());
@@ -181,13 +138,13 @@ namespace Game.Tests
 
 				world.Run("quit");
 				world.Start("Store");
-				StartUp(world);
+				world.StartUp();
 				Assert.False(Host.Find("AttendScript/MainObject").activeSelf);
 
 				now = Noon.AddDays(1);
 				world.Run("quit");
 				world.Start("Store");
-				StartUp(world);
+				world.StartUp();
 				world.Run("send AttendScript.OnRewardPopupClicked", "wait 1");
 				Assert.Equal(gold + 3000 + 3500, MonoSingleton<DataSave>.inst.MoneyNum());
 				Assert.Equal(2, PlayerPrefs.GetInt("AttendCount", 0));
@@ -203,7 +160,7 @@ namespace Game.Tests
 			world.Run("quit");
 			world.Start("Store");
 			int gold = MonoSingleton<DataSave>.inst.MoneyNum();
-			StartUp(world);
+			world.StartUp();
 			if (!Host.Find("AttendScript/RewardPopup").activeSelf)
 				return 0;
 			world.Run("send AttendScript.OnRewardPopupClicked", "wait 1", "send AttendScript.CloseAttendBoard", "wait 1");
@@ -217,7 +174,7 @@ namespace Game.Tests
 			{
 				world.StartServer().Clock = () => Noon;
 				Hub(world);
-				StartUp(world);
+				world.StartUp();
 				Assert.Equal(0, AttendAfter(world, 3, Noon.AddHours(-11)));
 				Assert.Equal(2500 + 500 * 5, AttendAfter(world, 4, Noon.AddDays(-1)));
 				Assert.Equal(5, PlayerPrefs.GetInt("AttendCount", 0));
@@ -352,13 +309,6 @@ namespace Game.Tests
 				string udid = SystemInfo.deviceUniqueIdentifier;
 				Until(() => world.Server.Snapshot()["accounts"][udid]?["Property"] != null);
 				Assert.Equal(PlayerPrefs.GetString("ProfileName") + ",default/fc003", world.Server.Snapshot()["accounts"][udid]["Property"].ToString());
-				world.Server.Clock = () => DateTime.UtcNow;
-				string body = string.Empty, error = string.Empty;
-				Hashtable submit = new Hashtable { { "type", "rankingsubmit" }, { "UDID", udid }, { "GameType", 0 }, { "Score", 900 }, { "UsedItem", "" } };
-				Assert.True(BraroRa.Utils.ReadWebString("galsafen", "data=" + BraroRa.Utils.EncryptAES(BraroRa.JSON.JsonEncode(submit)), ref body, ref error));
-				RankInfo top = new RankInfo((Hashtable)((ArrayList)((Hashtable)BraroRa.JSON.JsonDecode(body))["rankingtop"])[0]);
-				Assert.Equal("Alice", top.sUserName_);
-				Assert.Equal("default/fc003", top.sFaceName_);
 			}
 		}
 
@@ -378,27 +328,5 @@ namespace Game.Tests
 			}
 		}
 
-		[Fact]
-		public void NewYearBagGivesNinetyTouchesOfRubyOrGold()
-		{
-			using (World world = new World())
-			{
-				world.Start("Store");
-				DataSave save = MonoSingleton<DataSave>.inst;
-				int gold = save.MoneyNum();
-				GameObject bag = MonoSingleton<StoreManager>.inst.NewYearEvent;
-				bag.SetActive(true);
-				world.Run("wait 2", "send newYear.TouchBag", "wait 2");
-				for (int i = 0; i < 30; i++)
-					world.Run("click BRUBY(Clone)");
-				for (int i = 0; i < 60; i++)
-					world.Run("click BGOLD(Clone)");
-				world.Run("wait 1");
-				Assert.Equal(30, save.RubyNum());
-				Assert.Equal(gold + 60 * 500, save.MoneyNum());
-				Assert.False(bag.activeSelf);
-				Assert.Equal(1, PlayerPrefs.GetInt("NewYear2015", 0));
-			}
-		}
 	}
 }

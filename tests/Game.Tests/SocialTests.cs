@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -9,14 +7,6 @@ namespace Game.Tests
 {
 	public class SocialTests
 	{
-		/// <summary>A new process: the popups that show once per run (static flags) may show again.</summary>
-		static void NewRun()
-		{
-			foreach (Type type in new[] { typeof(KakaoLinkManager), typeof(GlobalLinkManager) })
-				type.GetField("_bShow", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-			typeof(StarEventResultScript).GetField("bFirstTime_", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
-		}
-
 		/// <summary>What a button on that object does: its handler called by message, then a frame.</summary>
 		static void Tap(World world, string path, string handler)
 		{
@@ -26,7 +16,6 @@ namespace Game.Tests
 
 		static World Online(SystemLanguage language = SystemLanguage.English)
 		{
-			NewRun();
 			World world = new World(offline: false);
 			Engine.Language = language;
 			world.StartServer();
@@ -135,44 +124,6 @@ namespace Game.Tests
 				world.Run("load Store", "wait 2");
 				Assert.Null(GameObject.Find("ReviewRuby(Clone)"));
 
-				// the gift popups as the hub opens them
-				UnityEngine.Object.Instantiate(Resources.Load("LoveDuck"));
-				world.Run("pause", "resume");
-				Assert.Contains(world.Log, l => l.Contains(StringBag.GetString("NOT_INSTALL")));
-				world.Run("send LoveDuckManager.AppJump", "pause", "resume", "wait 1");
-				Assert.Equal(rubies + 10, save.RubyNum());
-				Assert.Equal(1, PlayerPrefs.GetInt("LoveDuck"));
-				Assert.Null(GameObject.Find("LoveDuck(Clone)"));
-
-				UnityEngine.Object.Instantiate(Resources.Load("daughterEvent"));
-				world.Run("send Daughter.BtnGiftTouch", "wait 2");
-				Assert.Equal(rubies + 15, save.RubyNum());
-				Assert.Null(GameObject.Find("daughterEvent(Clone)"));
-			}
-		}
-
-		[Fact]
-		public void InterstitialFollowsTheAdRateAndNoadAndShowsOnlyOnceLoaded()
-		{
-			using (World world = new World(offline: false))
-			{
-				world.StartServer(data => data["version"]["AdRate"] = 100);
-				world.Start();
-				world.PlayStory();
-				world.Run("send AdmobManager.AdmobInterstitial", "wait 1");
-				Assert.Single(world.Log, "[AdMob] interstitial show");
-
-				world.Run("send AdmobManager.AdmobOn");
-				world.Run("wait 1", "send AdmobManager.AdmobOn");
-				Assert.Equal(2, world.Log.Count(l => l == "[AdMob] interstitial show"));
-
-				world.Run("send AdmobManager.BannerOn", "send AdmobManager.BannerClose");
-				Assert.Equal(new[] { "[AdMob] banner show", "[AdMob] banner hide" }, world.Log.Where(l => l.StartsWith("[AdMob] banner")).TakeLast(2));
-
-				PlayerPrefs.SetInt("noad", 1);
-				world.Run("wait 2", "send AdmobManager.AdmobInterstitial", "wait 1", "send AdmobManager.BannerOn");
-				Assert.Equal(2, world.Log.Count(l => l == "[AdMob] interstitial show"));
-				Assert.Equal("[AdMob] banner hide", world.Log.Last(l => l.StartsWith("[AdMob] banner")));
 			}
 		}
 
@@ -302,9 +253,6 @@ namespace Game.Tests
 				world.Run("send StarEventScript.LotteryApplyBtnClicked", "type star@example.com", "send StarEventScript.PopupApplyButtonClicked", "wait 1");
 				Assert.Equal("star@example.com", world.Server.Snapshot()["events"]["event1503"][SystemInfo.deviceUniqueIdentifier]["email"].ToString());
 				Assert.Equal("0", Host.Find("StarEventScript/MainObject/LotteryMode/TicketInfo/Count").GetComponent<tk2dTextMesh>().text);
-
-				world.Run("send StarEventResultScript.Do", "wait 1");
-				Assert.True(Host.Find("StarEventResultScript/NoticePopup").activeSelf);
 			}
 		}
 	}

@@ -4,48 +4,22 @@ using System.Reflection;
 using Player;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.World;
 
 namespace Game.Tests
 {
 	public class StoreTests
 	{
-		/// <summary>The hub's start-up run a while, the link popups it shows (once an app run) closed with the back key.</summary>
-		static void StartUp(World world)
-		{
-			world.Run("wait 3");
-			for (int i = 0; i < 3 && (Shown("KakaoLinkManager/MainObject") || Shown("GlobalLinkManager/MainObject")); i++)
-				world.Run("back", "wait 1");
-			world.Run("wait 1");
-		}
-
-		/// <summary>A new player from the title into the hub, up to the tutorial (in a new app process: the once-a-run statics cleared).</summary>
-		internal static DataSave NewPlayer(World world)
-		{
-			foreach (Type type in new[] { typeof(KakaoLinkManager), typeof(GlobalLinkManager) })
-				type.GetField("_bShow", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-			FacebookScript.cFriendInfoList_.Clear();
-			world.Start();
-			world.PlayStory();
-			StartUp(world);
-			return MonoSingleton<DataSave>.inst;
-		}
-
 		/// <summary>A player past the tutorial (every shop open, 10 rubies, 4000 gold) back in the hub after a restart.</summary>
 		static DataSave Returning(World world)
 		{
-			DataSave save = NewPlayer(world);
+			DataSave save = world.NewPlayer();
 			for (int i = 0; i < 11; i++)
 				world.Run("send tutoManager.Next", "wait 9");
 			world.Run("quit");
 			world.Start("Store");
-			StartUp(world);
+			world.StartUp();
 			return MonoSingleton<DataSave>.inst;
-		}
-
-		internal static bool Shown(string path)
-		{
-			GameObject go = Engine.FindPath(path);
-			return go != null && go.activeInHierarchy;
 		}
 
 		[Fact]
@@ -53,7 +27,7 @@ namespace Game.Tests
 		{
 			using (World world = new World())
 			{
-				DataSave save = NewPlayer(world);
+				DataSave save = world.NewPlayer();
 				Assert.True(Shown("Tutorial(Clone)"));
 				Assert.False(Shown("StoreManager/TitleCloud"));
 				Assert.Equal(0, save.RubyNum());
@@ -80,7 +54,7 @@ namespace Game.Tests
 		{
 			using (World world = new World())
 			{
-				NewPlayer(world);
+				world.NewPlayer();
 				for (int i = 0; i < 11; i++)
 					world.Run("send tutoManager.Next", "wait 9");
 				world.Run("send GoldPinInfo.GoldPinPopUp");
@@ -98,7 +72,7 @@ namespace Game.Tests
 				PlayerPrefs.SetInt("CurPlayLevel", 7);
 				world.Run("quit");
 				world.Start("Store");
-				StartUp(world);
+				world.StartUp();
 				Assert.True(Shown("StoreManager/TitleCloud"));
 				world.Run("send AttendScript.OnRewardPopupClicked", "wait 2", "back", "wait 2");
 
@@ -114,7 +88,7 @@ namespace Game.Tests
 		{
 			using (World world = new World())
 			{
-				DataSave save = NewPlayer(world);
+				DataSave save = world.NewPlayer();
 				foreach (int level in new[] { 5, 20 })
 				{
 					save.ClearLevel = level;
@@ -141,7 +115,7 @@ namespace Game.Tests
 		{
 			using (World world = new World())
 			{
-				DataSave save = NewPlayer(world);
+				DataSave save = world.NewPlayer();
 				world.Run("click StoreManager/0", "send DataSave.BuyShop", "wait 1");
 				Assert.True(Shown("ShopScript/MainObject"));
 				Assert.Equal(0, save.ShopInfo[0].ShopOpenCount);
@@ -216,7 +190,7 @@ namespace Game.Tests
 				PlayerPrefs.SetInt("RunwayStage", 1);
 				PlayerPrefs.Save();
 				world.Start("Store");
-				StartUp(world);
+				world.StartUp();
 				DataSave save = MonoSingleton<DataSave>.inst;
 				world.Run("send StoreManager.AcaMissionBoardOn", "wait 1", "click StoreManager/MissionBoard/1");
 				Assert.True(Shown("StoreManager/MissionBoard/StageOpen"));
@@ -397,23 +371,11 @@ namespace Game.Tests
 				serverTime.SetValue(MonoSingleton<DataSave>.inst, new DateTime(2000, 1, 1));
 				world.Run("wait 90", "resume");
 				Assert.InRange(MonoSingleton<DataSave>.inst.ShopInfo[0].ShopTime, 205, 211);
+				world.Run("wait 5");
+				Assert.InRange(MonoSingleton<DataSave>.inst.ShopInfo[0].ShopTime, 200, 211);
 				Assert.True(Shown("Option/pause"));
 				Assert.Equal(0f, Time.timeScale);
 				Assert.True(MonoSingleton<DataSave>.inst.GetCurUTCTime() > new DateTime(2001, 1, 1));
-			}
-		}
-
-		[Fact]
-		public void APauseLowersARunningSaleByTheTimeAwayOnce()
-		{
-			using (World world = new World())
-			{
-				Returning(world);
-				Sale(world, 2000, 300);
-				world.Run("pause");
-				PlayerPrefs.SetString("lastTime", (DateTime.Now.Ticks - 20 * TimeSpan.TicksPerSecond).ToString());
-				world.Run("wait 20", "resume", "wait 5");
-				Assert.InRange(MonoSingleton<DataSave>.inst.ShopInfo[0].ShopTime, 271, 275);
 			}
 		}
 

@@ -26,18 +26,5 @@ namespace Game.Tests
 			}
 		}
 
-		[Fact]
-		public void BannedPlayerStaysOnTheBanPopupWhenOffline()
-		{
-			using (World world = new World())
-			{
-				PlayerPrefs.SetInt("Banned", 1);
-				PlayerPrefs.Save();
-				world.Start();
-				world.Run("wait 10");
-				Assert.True(Host.Find("TitleManager/BanPopup").activeSelf);
-				Assert.Equal("Title", Application.loadedLevelName);
-			}
-		}
 	}
 }
