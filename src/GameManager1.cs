@@ -3608,7 +3608,7 @@ public class GameManager1 : MonoSingleton<GameManager1>
             cJson.Add("Retry", MonoSingleton<DataSave>.inst.iRetryCount_);
             // The JSON is passed through EncryptAES and sent as the "data" form value.
             String sData = String.Format("data={0}", BraroRa.Utils.EncryptAES(BraroRa.JSON.JsonEncode(cJson), true));
-            BraroRa.Utils.PostAsync("galsafen", sData, true, 3000);
+            BraroRa.Utils.PostAsync("galsafen", sData, true, 3000, null);
             // The retry count starts over for the next new level.
             MonoSingleton<DataSave>.inst.iRetryCount_ = 0;
         }

@@ -314,7 +314,7 @@ public class ProfileScript : MonoBehaviour
         sendTable.Add("Property", string.Format("{0},{1}", sName, sFace));
 
         string postString = string.Format("data={0}", Utils.EncryptAES(JSON.JsonEncode(sendTable), true));
-        Utils.PostAsync("galsafen", postString, true, 2000);
+        Utils.PostAsync("galsafen", postString, true, 2000, null);
     }
 
     void SetProfileFace()

@@ -129,8 +129,8 @@ namespace BraroRa
 			return false;
 		}
 
-		// 기다리지 않는 POST (응답은 안 봄)
-		public static void PostAsync(string sHost, string sData, bool bSecureMode, int iTimeoutMs)
+		// 기다리지 않는 POST (응답은 안 봄, 부르는 곳은 모두 콜백 없이 null)
+		public static void PostAsync(string sHost, string sData, bool bSecureMode, int iTimeoutMs, Action<bool, string> cCallback)
 		{
 			if (Application.internetReachability == NetworkReachability.NotReachable)
 			{
@@ -148,7 +148,7 @@ namespace BraroRa
 		// 로그는 "log.galsafen" 으로
 		public static void SendLog(Hashtable cData)
 		{
-			PostAsync("log.galsafen", "data=" + EncryptAES(JSON.JsonEncode(cData), true), true, 3000);
+			PostAsync("log.galsafen", "data=" + EncryptAES(JSON.JsonEncode(cData), true), true, 3000, null);
 		}
 
 		// 실패하면 null
