@@ -50,7 +50,6 @@ namespace Game.Tests
 		{
 			foreach (Type type in new[] { typeof(KakaoLinkManager), typeof(GlobalLinkManager) })
 				type.GetField("_bShow", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-			typeof(StarEventResultScript).GetField("bFirstTime_", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
 			FacebookScript.cFriendInfoList_.Clear();
 			Host.Start(scene);
 		}
