@@ -45,6 +45,8 @@ public class AdmobManager : MonoSingleton<AdmobManager>
         {
             if ((PlayerPrefs.GetInt("noad", 0) != 1))
             {
+                if (interstitial != null)
+                    interstitial.Destroy();
                 interstitial = new InterstitialAd(InterstitialID);
                 AdRequest request = new AdRequest.Builder().Build();
                 interstitial.LoadAd(request);
@@ -60,6 +62,8 @@ public class AdmobManager : MonoSingleton<AdmobManager>
 
         if (Application.internetReachability == NetworkReachability.NotReachable) return;
 
+        if (bannerView != null)
+            bannerView.Destroy();
         bannerView = new BannerView(BannerViewID, AdSize.Banner, AdPosition.Bottom);
         
         b_ad = true;

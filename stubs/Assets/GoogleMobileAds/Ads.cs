@@ -37,6 +37,7 @@ namespace GoogleMobileAds.Api {
 		public void LoadAd(AdRequest request) { Debug.Log("[AdMob] banner load " + adUnitId); }
 		public void Show() { Debug.Log("[AdMob] banner show"); }
 		public void Hide() { Debug.Log("[AdMob] banner hide"); }
+		public void Destroy() { Debug.Log("[AdMob] banner destroy " + adUnitId); }
 	}
 
 	public class InterstitialAd {
@@ -56,6 +57,11 @@ namespace GoogleMobileAds.Api {
 			loaded = Application.internetReachability != NetworkReachability.NotReachable;
 			readyAt = Time.realtimeSinceStartup + LoadSeconds;
 			Debug.Log("[AdMob] interstitial load " + adUnitId + (loaded ? "" : " failed: no network"));
+		}
+
+		public void Destroy() {
+			loaded = false;
+			Debug.Log("[AdMob] interstitial destroy " + adUnitId);
 		}
 
 		public bool IsLoaded() { return loaded && Time.realtimeSinceStartup >= readyAt; }
