@@ -291,7 +291,11 @@ public class AttendScript : MonoBehaviour
     }
     else
     {
-      _lastTime = DateTime.Parse(_strTime);
+      if (DateTime.TryParse(_strTime, out _lastTime) == false &&
+        DateTime.TryParse(_strTime, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out _lastTime) == false)
+      {
+        _lastTime = DateTime.MinValue;
+      }
     }
     
     // 달 넘기는건 상관없음. 중요한건 일(day)임
@@ -332,10 +336,10 @@ public class AttendScript : MonoBehaviour
     if (iAttendCount_ < 30)
     {
     // 1. 다음날이 와서 날짜가 바뀐 경우
-      if (System.DateTime.Now.CompareTo(_lastTime) > 0)
+      if (System.DateTime.UtcNow.CompareTo(_lastTime) > 0)
       {
         // 마지막으로 출석한 날자와 다른 경우
-        if (System.DateTime.Now.DayOfYear != _lastTime.DayOfYear)
+        if (System.DateTime.UtcNow.Date != _lastTime.Date)
         {
           // 보상 정보 보여주기
           OpenAttendBoardWithRewardPopup();
