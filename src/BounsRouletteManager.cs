@@ -416,7 +416,7 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 			MonoSingleton<RubyInfo>.inst.RubyChange(BonusStarCount);
 			MonoSingleton<RubyInfo>.inst.RubyMove(BonusStarCount, RoulletteObject2.transform.position + new Vector3(0, 5, -5), MonoSingleton<RubyInfo>.inst.RubyObject.transform.position);
 			
-			LeanTween.scale(BonusPanel[0], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
+			LeanTween.scale(BonusPanel2[0], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
 			Instantiate(Resources.Load("paper"), RoulletteObject2.transform.position.sYZ(10, -10), Quaternion.identity);
 			
 		}
@@ -430,7 +430,7 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 			MonoSingleton<MoneyInfo>.inst.MoneyChange(50000);
 			StartCoroutine(MonoSingleton<MoneyInfo>.inst.CoinMoving(10, RoulletteObject2.transform.position + new Vector3(0, 5, -5), MonoSingleton<MoneyInfo>.inst.CoinObject.transform.position));
 			
-			LeanTween.scale(BonusPanel[1], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
+			LeanTween.scale(BonusPanel2[1], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
 			Instantiate(Resources.Load("paper"), RoulletteObject2.transform.position.sYZ(10, -10), Quaternion.identity);
 			
 		}
@@ -444,7 +444,7 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 			MonoSingleton<MoneyInfo>.inst.MoneyChange(200000);
 			StartCoroutine(MonoSingleton<MoneyInfo>.inst.CoinMoving(40, RoulletteObject2.transform.position + new Vector3(0, 5, -5), MonoSingleton<MoneyInfo>.inst.CoinObject.transform.position));
 			
-			LeanTween.scale(BonusPanel[2], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
+			LeanTween.scale(BonusPanel2[2], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
 			Instantiate(Resources.Load("paper"), RoulletteObject2.transform.position.sYZ(10, -10), Quaternion.identity);
 		}
 		else if (rewardRate < 4f)
@@ -457,7 +457,7 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 			MonoSingleton<MoneyInfo>.inst.MoneyChange(100000);
 			StartCoroutine(MonoSingleton<MoneyInfo>.inst.CoinMoving(20, RoulletteObject2.transform.position + new Vector3(0, 5, -5), MonoSingleton<MoneyInfo>.inst.CoinObject.transform.position + Vector3.back*2));
 			
-			LeanTween.scale(BonusPanel[3], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
+			LeanTween.scale(BonusPanel2[3], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
 			Instantiate(Resources.Load("paper"), RoulletteObject2.transform.position.sYZ(10, -10), Quaternion.identity);
 		}
 		else if (rewardRate < 5f)
@@ -470,7 +470,7 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 			MonoSingleton<RubyInfo>.inst.RubyChange(BonusStarCount);
 			MonoSingleton<RubyInfo>.inst.RubyMove(BonusStarCount, RoulletteObject2.transform.position + new Vector3(0, 5, -5), MonoSingleton<RubyInfo>.inst.RubyObject.transform.position + Vector3.back*2);
 			
-			LeanTween.scale(BonusPanel[4], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
+			LeanTween.scale(BonusPanel2[4], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
 			Instantiate(Resources.Load("paper"), RoulletteObject2.transform.position.sYZ(10, -10), Quaternion.identity);
 			
 		}
@@ -484,7 +484,7 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 			MonoSingleton<MoneyInfo>.inst.MoneyChange(150000);
 			StartCoroutine(MonoSingleton<MoneyInfo>.inst.CoinMoving(30, RoulletteObject2.transform.position + new Vector3(0, 5, -5), MonoSingleton<MoneyInfo>.inst.CoinObject.transform.position + Vector3.back*2));
 			
-			LeanTween.scale(BonusPanel[5], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
+			LeanTween.scale(BonusPanel2[5], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
 			Instantiate(Resources.Load("paper"), RoulletteObject2.transform.position.sYZ(10, -10), Quaternion.identity);
 			
 		}
@@ -498,7 +498,7 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 			MonoSingleton<MoneyInfo>.inst.MoneyChange(70000);
 			StartCoroutine(MonoSingleton<MoneyInfo>.inst.CoinMoving(14, RoulletteObject2.transform.position + new Vector3(0, 5, -5), MonoSingleton<MoneyInfo>.inst.CoinObject.transform.position));
 			
-			LeanTween.scale(BonusPanel[6], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
+			LeanTween.scale(BonusPanel2[6], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
 			Instantiate(Resources.Load("paper"), RoulletteObject2.transform.position.sYZ(10, -10), Quaternion.identity);
 			
 		}
@@ -512,7 +512,7 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 			MonoSingleton<MoneyInfo>.inst.MoneyChange(250000);
 			StartCoroutine(MonoSingleton<MoneyInfo>.inst.CoinMoving(50, RoulletteObject2.transform.position + new Vector3(0, 5, -5), MonoSingleton<MoneyInfo>.inst.CoinObject.transform.position + Vector3.back*2));
 			
-			LeanTween.scale(BonusPanel[7], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
+			LeanTween.scale(BonusPanel2[7], new Vector3(1.5f, 1.5f, 1f), 0.4f).setRepeat(2).setLoopPingPong();
 			Instantiate(Resources.Load("paper"), RoulletteObject2.transform.position.sYZ(10, -10), Quaternion.identity);
 		}
 	}

@@ -144,6 +144,7 @@ namespace Player
 			{ "LevelRoulette.BonusPanel", 8 },
 			{ "BounsRouletteManager.RCount", 2 },
 			{ "BounsRouletteManager.BonusPanel", 8 },
+			{ "BounsRouletteManager.BonusPanel2", 8 },
 			{ "OneAdayManager.BonusPanel", 8 },
 			{ "RunwayMapManager.MapBtn", 34 },
 			{ "ModelWalking.ModelObject", 10 },
