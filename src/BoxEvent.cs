@@ -15,6 +15,9 @@ public class BoxEvent : MonoBehaviour
 
   private void Start()
   {
+    if (isMove)
+      return;
+
     vStartPos = transform.position;
     vEndPos = new Vector3(-vStartPos.x, vStartPos.y, vStartPos.z);
 
@@ -63,6 +66,7 @@ public class BoxEvent : MonoBehaviour
 
   void OnDisable()
   {
+    btn_Box.OnDownUIItem -= ClickBox;
     renderer.enabled = true;
     LeanTween.cancel(gameObject);
     isMove = false;
