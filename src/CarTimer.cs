@@ -46,7 +46,7 @@ public class CarTimer : MonoBehaviour {
 		{
 			StopCoroutine("FontTimer");
 		}
-		else
+		else if (reset)
 		{
 			StartCoroutine("FontTimer", MonoSingleton<DataSave>.inst.XmasOneAdayTimer);
 		}
