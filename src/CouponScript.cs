@@ -269,8 +269,8 @@ public class CouponScript : MonoBehaviour
             // 언어코드 변경
             if (sCoupon.StartsWith("!LANG") && sCoupon.Length == 6)
             {
-                int iLangCode = System.Convert.ToInt32(sCoupon.Substring(5, 1));
-                if (1 <= iLangCode && iLangCode <= 6)
+                int iLangCode;
+                if (int.TryParse(sCoupon.Substring(5, 1), out iLangCode) && 1 <= iLangCode && iLangCode <= 6)
                 {
                     GalsafenDebug.Log("* Change Lang : " + iLangCode);
                     DataSave.inst.iLangCode = iLangCode;
