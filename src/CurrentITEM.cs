@@ -66,6 +66,7 @@ public class CurrentITEM : MonoSingleton<CurrentITEM>
 			}
 			if (this.Select_Item.Length > 0)
 			{
+				this.Select_Item[i].OnClickUIItem -= new Action<tk2dUIItem>(this.Item_EventOn);
 				this.Select_Item[i].OnClickUIItem += new Action<tk2dUIItem>(this.Item_EventOn);
 			}
 		}
