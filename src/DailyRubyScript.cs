@@ -69,6 +69,8 @@ public class DailyRubyScript : MonoBehaviour
                 {
                     return true;
                 }
+
+                res = false;
             }
             catch (System.Exception)
             {
@@ -83,6 +85,8 @@ public class DailyRubyScript : MonoBehaviour
 
     void OnOkButtonClicked()
     {
+        transform.Find("OkButton").GetComponent<tk2dUIItem>().OnClick -= OnOkButtonClicked;
+
         DataSave.inst.ClickaudioPlay();
 
         StoreManager.inst.BackBoard.SetActive(false);
