@@ -64,6 +64,8 @@ public class DollEventScript : MonoBehaviour
 	protected tk2dTextMesh cResultMessageText_;
 	protected tk2dTextMesh cResultMessageShadow_;
 	protected GameObject cResultOkBtn_;
+	private string sResultDefaultText_ = string.Empty;
+	private string sResultDefaultShadow_ = string.Empty;
 	
 	protected SysFontText cAppliedEmailText_;
 	protected SysFontText cAppliedEmailShadow_;
@@ -139,6 +141,8 @@ public class DollEventScript : MonoBehaviour
 		
 		cResultMessageText_ = cResultMode_.transform.Find("Message/Text").GetComponent<tk2dTextMesh>();
 		cResultMessageShadow_ = cResultMode_.transform.Find("Message/Shadow").GetComponent<tk2dTextMesh>();
+		sResultDefaultText_ = cResultMessageText_.text;
+		sResultDefaultShadow_ = cResultMessageShadow_.text;
 		cResultOkBtn_ = cResultMode_.transform.Find("OkButton").gameObject;
 		
 		cResultOkBtn_.GetComponent<tk2dUIItem>().OnClick += OnResultOkBtnClicked;
@@ -374,6 +378,7 @@ public class DollEventScript : MonoBehaviour
 		if (iCurrentPoint_ == iMaxPoint_)
 			return;
 		
+		int iPrevTotal = iCurrentPoint_;
 		iCurrentPoint_ += iPoint;
 		
 		// Clamps to the goal, e.g. 2000 plus 30 stores 2015.
@@ -384,7 +389,7 @@ public class DollEventScript : MonoBehaviour
 		
 		// The count-up animates the label toward the new total while the gauge below jumps
 		// straight to it.
-		StartCoroutine(IncreasePoint(iPoint));
+		StartCoroutine(IncreasePoint(iCurrentPoint_ - iPrevTotal));
 		
 		float fPercent = (float)iCurrentPoint_ / iMaxPoint_;
 		
@@ -524,6 +529,9 @@ public class DollEventScript : MonoBehaviour
 			sAppliedEmail_ = cEmailText_.Text;
 			
 			PlayerPrefs.SetString("DollEventAppliedID", sAppliedEmail_);
+			
+			cResultMessageText_.text = sResultDefaultText_;
+			cResultMessageShadow_.text = sResultDefaultShadow_;
 			
 			print(string.Format("Email : {0}", cEmailText_.Text));
 		}
