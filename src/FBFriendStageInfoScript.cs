@@ -106,12 +106,16 @@ public class FBFriendStageInfoScript : MonoBehaviour
             if(FacebookScript.cPictureMap_.ContainsKey(sID) == false)
             {
                 string sURL = string.Format("https://graph.facebook.com/{0}/picture?width=50&height=50", sID);
-                WWW cPicture = new WWW(sURL);
-                yield return cPicture;
-                Sprite cNewPicture = Sprite.Create(cPicture.texture, new Rect(0, 0, 50, 50), new Vector2(.5f, .5f));
+                using(WWW cPicture = new WWW(sURL))
+                {
+                    yield return cPicture;
+                    if(string.IsNullOrEmpty(cPicture.error) == false)
+                        continue;
+                    Sprite cNewPicture = Sprite.Create(cPicture.texture, new Rect(0, 0, 50, 50), new Vector2(.5f, .5f));
 
-                if(FacebookScript.cPictureMap_.ContainsKey(sID) == false)
-                    FacebookScript.cPictureMap_.Add(sID, cNewPicture);
+                    if(FacebookScript.cPictureMap_.ContainsKey(sID) == false)
+                        FacebookScript.cPictureMap_.Add(sID, cNewPicture);
+                }
             }
 
             Transform cObject = cFriendStageButtons.transform.Find(sID);

@@ -181,14 +181,21 @@ namespace UnityEngine
 
 	public class TouchScreenKeyboard { }
 
-	// No network: done one frame after it is made, with a blank texture.
-	public class WWW
+	// No network: done one frame after it is made, with a blank texture, or with an error while the device is offline.
+	public class WWW : IDisposable
 	{
 		static readonly List<WWW> pending = new List<WWW>();
 		public string url { get; private set; }
 		public bool isDone { get; private set; }
+		public string error { get; private set; }
 		public Texture2D texture { get { return new Texture2D(50, 50) { _name = url }; } }
-		public WWW(string url) { this.url = url; pending.Add(this); }
+		public WWW(string url)
+		{
+			this.url = url;
+			if (Application.internetReachability == NetworkReachability.NotReachable) error = "network is unreachable";
+			pending.Add(this);
+		}
+		public void Dispose() { }
 		internal static void Tick() { foreach (WWW w in pending) w.isDone = true; pending.Clear(); }
 	}
 
