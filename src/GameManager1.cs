@@ -1146,6 +1146,7 @@ public class GameManager1 : MonoSingleton<GameManager1>
 
         // The fail board shrinks to (0, 0, 1) over 0.3 s, and the game resumes only inside its
         // completion callback.
+        Vector3 failBoardScale = FailBoard.transform.localScale;
         LTDescr ltDescr = LeanTween.scale(FailBoard, Vector3.forward, 0.3f);
         ltDescr.onComplete += () =>
         {
@@ -1167,6 +1168,7 @@ public class GameManager1 : MonoSingleton<GameManager1>
             m_moveCheck.MovePlus();
 
             FailBoard.SetActive(false);
+            FailBoard.transform.localScale = failBoardScale;
 
             gm.GetComponent<WinningConditions>().allowedMoves += 5;
             // The WinningConditions component and the board controller are each told to resume
