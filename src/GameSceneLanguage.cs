@@ -27,7 +27,7 @@ public class GameSceneLanguage : MonoBehaviour
 		switch (DataSave.inst.LanguageData) {
 		case "cn":
 			NoSellText.SetText ("现在就这样走的话\n下次还要重\n新制作衣服-");
-			NoShopText.SetText ("现在就这样走的话\n下次还要重\n新制作衣服-");
+			NoShopText.SetText ("所有的商店都在卖衣服,\n需要整理一下\n商店里的衣服了。");
 			break;
 		case "kor":
 			NoSellText.SetText ("지금 그냥 나가면\n나중에 다시\n옷을 만들어야 해요.");
