@@ -192,7 +192,7 @@ public class GoldPinInfo : MonoSingleton<GoldPinInfo> {
                     GoldPinSprite[1].transform.localPosition = new Vector3(GoldPinSprite[1].transform.localPosition.x, 0, 0);
                 }
 
-                for (int i = CurrentGoldPin.ToString().Length + 1; i < GoldPinSprite.Length; i++)//줄어든 자릿수의 스프라이트 끄기
+                for (int i = CurrentGoldPin.ToString().Length; i < GoldPinSprite.Length; i++)//줄어든 자릿수의 스프라이트 끄기
                 {
                     GoldPinSprite[i].gameObject.SetActive(false);
                 }
