@@ -67,12 +67,11 @@ public class GoogleRank : MonoSingleton<GoogleRank>
 			// Sample: Authenticate the user
 			Social.localUser.Authenticate ((bool success) => {
 				Debug.Log (string.Format("Social Authenticate result {0}", success));
+				if (success && Social.localUser.authenticated)
+				{
+					Rank();
+				}
 			});
-		}
-
-		if (Social.localUser.authenticated)
-		{
-			Rank();
 		}
 	}
 
@@ -81,6 +80,10 @@ public class GoogleRank : MonoSingleton<GoogleRank>
 		if (!(Social.localUser.authenticated))
 		{
 			Social.localUser.Authenticate ((bool bSuccess) => {
+				if (!bSuccess)
+				{
+					return;
+				}
 				Rank();
 				((GooglePlayGames.PlayGamesPlatform)Social.Active).ShowLeaderboardUI (leaderboard);
 			});
