@@ -14,9 +14,13 @@ public class IceEvent : MonoBehaviour
   private float fracComplete; // Fraction that the arc has been completed.
   private float fSpeed = 1.8f; // Time in sec.
   private bool isMove;
+  private bool isInit;
 
   private void Start()
   {
+    if (isInit)
+      return;
+
     vStartPos = transform.position;
     vEndPos = new Vector3(-vStartPos.x, vStartPos.y, vStartPos.z);
 
@@ -38,6 +42,7 @@ public class IceEvent : MonoBehaviour
   void OnEnable()
   {
     btn_Box.OnDownUIItem += ClickBox;
+    isInit = true;
     if ((Screen.width * 1.0f) / (Screen.height * 1.0f) >= 0.745f)
       fSpeed = 1.4f;
 
@@ -64,6 +69,7 @@ public class IceEvent : MonoBehaviour
 
   void OnDisable()
   {
+    btn_Box.OnDownUIItem -= ClickBox;
     renderer.enabled = true;
     LeanTween.cancel(gameObject);
     isMove = false;
