@@ -7,7 +7,7 @@ public class InGameItemSelected : MonoBehaviour
     void OnEnable()
     {
         MonoSingleton<LevelManager>.inst.StarLevelCheck();
-        ToggleGroup.SelectedIndex = MonoSingleton<LevelManager>.inst.GetStarLevel();
+        ToggleGroup.SelectedIndex = MonoSingleton<LevelManager>.inst.GetStarLevel() == 0 ? 2 : MonoSingleton<LevelManager>.inst.GetStarLevel();
     }
 
     void SelectedItem()
