@@ -79,6 +79,7 @@ public class ItemManager : MonoSingleton< ItemManager > {
 		}
 		if( MonoSingleton< DataSave >.inst.RubyNum() < 3 )
 		{
+			EventOff();
 			MonoSingleton< DataSave >.inst.InAppBoardOn();
 			return;
 		}
@@ -127,6 +128,7 @@ public class ItemManager : MonoSingleton< ItemManager > {
 		}
 		if(  MonoSingleton< DataSave >.inst.RubyNum() < 3 )
 		{
+			EventOff();
 			MonoSingleton< DataSave >.inst.InAppBoardOn();
 			return;
 		}
@@ -174,6 +176,7 @@ public class ItemManager : MonoSingleton< ItemManager > {
 		}
 		if(  MonoSingleton< DataSave >.inst.RubyNum() <2)
 		{
+			EventOff();
 			MonoSingleton< DataSave >.inst.InAppBoardOn();
 			return;
 		}
@@ -221,6 +224,7 @@ public class ItemManager : MonoSingleton< ItemManager > {
 		}
 		if( MonoSingleton< DataSave >.inst.RubyNum() < 3 )
 		{
+			EventOff();
 			MonoSingleton< DataSave >.inst.InAppBoardOn();
 			return;
 		}
@@ -268,6 +272,7 @@ public class ItemManager : MonoSingleton< ItemManager > {
 		}
 		if( MonoSingleton< DataSave >.inst.RubyNum() < 5 )
 		{
+			EventOff();
 			MonoSingleton< DataSave >.inst.InAppBoardOn();
 			return;
 		}
