@@ -22,5 +22,10 @@ public class ItemTween : MonoBehaviour {
 			LeanTween.moveX(gameObject,40,2f).setEase(LeanTweenType.easeInOutQuad);
 	}
 
+	void OnDisable()
+	{
+		LeanTween.cancel(gameObject);
+	}
+
 
 }
