@@ -6650,7 +6650,7 @@ public partial class LevelManager : MonoSingleton<LevelManager>
             MissionMatchCount[2] = 30;
             MissionMatchSprite[3] = 13;
             MissionMatchCount[3] = 4;
-            iColorSet = 5;
+            iColorSet = 2;
             Mouse = true;
             Spider = true;
         }
@@ -6668,7 +6668,7 @@ public partial class LevelManager : MonoSingleton<LevelManager>
             MissionMatchCount[2] = 18;
             MissionMatchSprite[3] = 13;
             MissionMatchCount[3] = 4;
-            iColorSet = 5;
+            iColorSet = 6;
             Mouse = true;
             Spider = true;
         }
