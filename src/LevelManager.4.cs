@@ -198,9 +198,9 @@ public partial class LevelManager : MonoSingleton<LevelManager> {
                     };
                 }
 
-                // This is the row length minus the row index. For example, row 0 of a
-                // nine-character row gets 8.
-                int iObjectIndex = sLevelObject.Length - i - 1;
+                // This is the row count minus the row index. For example, row 0 of a
+                // nine-row board gets 8.
+                int iObjectIndex = sLevelObjectList.Length - i - 1;
 
                 int iConvData;
                 // A character not in sj is logged and skipped, so it adds no entry.
