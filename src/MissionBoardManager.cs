@@ -85,7 +85,7 @@ public class MissionBoardManager : MonoSingleton<MissionBoardManager>
 			
 			if(RunwayStageCount>i){
 				StageAlbum[i].GetComponent<tk2dSprite>().spriteId = StageAlbum[i].GetComponent<tk2dSprite>().GetSpriteIdByName("m001");
-				if(MonoSingleton<DataSave>.inst.SpecialRunway[i+1]==1){
+				if(MonoSingleton<DataSave>.inst.SpecialRunway[i+1]==1 && StageAlbum[i].transform.Find("PERFECT(Clone)")==null){
 					GameObject star = Instantiate(Resources.Load("PERFECT")) as GameObject;
 					star.transform.parent = StageAlbum[i].transform;
 					star.transform.localScale = Vector3.one;

@@ -226,7 +226,7 @@ namespace UnityEngine
 		}
 
 		// On demand: a child the scripts look up and the (unwritten) scene would hold is made blank; "a/b" makes the chain.
-		// Under an object whose children the game makes itself, a missing name is not found.
+		// Under an object whose children the game makes itself, a missing name is not found; nor is a clone Instantiate has not made.
 		public Transform Find(string name)
 		{
 			Transform t = this;
@@ -235,7 +235,7 @@ namespace UnityEngine
 				Transform c = t.Child(part);
 				if (c == null)
 				{
-					if (t._go.madeAtRunTime) return null;
+					if (t._go.madeAtRunTime || part.EndsWith("(Clone)")) return null;
 					c = new GameObject(part, t._go.asset).transform;
 					c.SetParent(t, false);
 				}
