@@ -444,6 +444,10 @@ public class MissionTest : MonoBehaviour
         {
             DestroyNum1[1].gameObject.SetActive(false);
         }       
+        else
+        {
+            DestroyNum1[1].gameObject.SetActive(true);
+        }
         DestroyNum1[0].spriteId = DestroyNum1[0].GetSpriteIdByName((m_iDestroyNum1 % 10) + "g");
         DestroyNum1[1].spriteId = DestroyNum1[1].GetSpriteIdByName((m_iDestroyNum1 / 10) + "g");
 
@@ -451,6 +455,10 @@ public class MissionTest : MonoBehaviour
         {
             DestroyNum2[1].gameObject.SetActive(false);
         }       
+        else
+        {
+            DestroyNum2[1].gameObject.SetActive(true);
+        }
         DestroyNum2[0].spriteId = DestroyNum2[0].GetSpriteIdByName((m_iDestroyNum2 % 10) + "g");
         DestroyNum2[1].spriteId = DestroyNum2[1].GetSpriteIdByName((m_iDestroyNum2 / 10) + "g");
 
@@ -458,6 +466,10 @@ public class MissionTest : MonoBehaviour
         {
             DestroyNum3[1].gameObject.SetActive(false);
         }       
+        else
+        {
+            DestroyNum3[1].gameObject.SetActive(true);
+        }
         DestroyNum3[0].spriteId = DestroyNum3[0].GetSpriteIdByName((m_iDestroyNum3 % 10) + "g");
         DestroyNum3[1].spriteId = DestroyNum3[1].GetSpriteIdByName((m_iDestroyNum3 / 10) + "g");
 
@@ -465,6 +477,10 @@ public class MissionTest : MonoBehaviour
         {
             DestroyNum4[1].gameObject.SetActive(false);
         }       
+        else
+        {
+            DestroyNum4[1].gameObject.SetActive(true);
+        }
         DestroyNum4[0].spriteId = DestroyNum4[0].GetSpriteIdByName((m_iDestroyNum4 % 10) + "g");
         DestroyNum4[1].spriteId = DestroyNum4[1].GetSpriteIdByName((m_iDestroyNum4 / 10) + "g");
 	}
