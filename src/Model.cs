@@ -69,7 +69,7 @@ public class Model : MonoBehaviour {
 	
 	public bool MissionCountDown(int item)
 	{
-		if(!MissionBoard.activeSelf)
+		if(!MissionBoard.activeSelf || MissionCount <= 0)
 			return false;
 		
 		if(ObjectNum == item)
