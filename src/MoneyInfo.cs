@@ -31,7 +31,10 @@ public class MoneyInfo : MonoSingleton<MoneyInfo>
 		{
 			pf_Money = (Resources.Load("Coin") as GameObject);
 		}
-		this.rc_Money = new ObjectRecycler(this.pf_Money, 10, base.transform);
+		if (this.rc_Money == null)
+		{
+			this.rc_Money = new ObjectRecycler(this.pf_Money, 10, base.transform);
+		}
 		this.GetMoney = MonoSingleton<DataSave>.inst.MoneyNum();
 		this.NewMoney();
 		this.MoneySprite[1].transform.localPosition = new Vector3(this.MoneySprite[1].transform.localPosition.x, 0f, 0f);
