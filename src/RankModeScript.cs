@@ -190,7 +190,7 @@ public class RankModeScript : MonoBehaviour
 
             cMapInfoList_.Add(iDayCode, cMapInfo);
 
-            MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.CurrentCulture));
+            MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.InvariantCulture));
 
             DateTime cCurUTCTime = MonoSingleton<DataSave>.inst.GetCurUTCTime();
             DateTime cEventLastTime = new DateTime(2015, 10, 11, 15, 59, 59);
