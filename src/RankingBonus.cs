@@ -9,6 +9,11 @@ public class RankingBonus : MonoBehaviour
     public tk2dSprite[] GoldCount, GoldPinCount, rubyCount, RankingNum, ScoreGold;
     public tk2dSprite RankText;
     public GameObject RankNum;
+    private Vector3 rankNumPos0;
+    private void Awake()
+    {
+        rankNumPos0 = RankingNum[0].transform.localPosition;
+    }
     private void OnEnable()
     {
         if (!MonoSingleton<DataSave>.inst.b_SBGX)
@@ -18,6 +23,9 @@ public class RankingBonus : MonoBehaviour
         int num = MonoSingleton<DataSave>.inst.m_Ranking + 1; // 랭크 번호
         if (num == 10)
         {
+            RankNum.SetActive(true);
+            RankingNum[0].transform.localPosition = rankNumPos0;
+            RankingNum[1].gameObject.SetActive(true);
             RankingNum[0].spriteId = RankingNum[0].GetSpriteIdByName("0g"); // 랭크 숫자 0
             RankingNum[1].spriteId = RankingNum[1].GetSpriteIdByName("1g"); // 랭크 숫자 10
         }
@@ -25,6 +33,7 @@ public class RankingBonus : MonoBehaviour
             RankNum.SetActive(false);
         else
         {
+            RankNum.SetActive(true);
             RankingNum[0].transform.localPosition = Vector3.zero;
             RankingNum[1].gameObject.SetActive(false); // 랭크 숫자 10
         }
@@ -314,9 +323,9 @@ public class RankingBonus : MonoBehaviour
         int rankingData = MonoSingleton<DataSave>.inst.m_Ranking;
 
         //점수, 랭킹, 루비 세이브
-        MonoSingleton<DataSave>.inst.GameSave();
         MonoSingleton<DataSave>.inst.highScore = 0; // 보상 받은 최고 점수값 0으로 초기화
         MonoSingleton<DataSave>.inst.m_Ranking = 10; // 보상 받은 랭킹 10으로 초기화
+        MonoSingleton<DataSave>.inst.GameSave();
 
         if (rankingData < 4)
         {
