@@ -11,9 +11,16 @@ public class RoulletBtn : MonoBehaviour
     public tk2dSprite SpinSprite;
 
     AsyncOperation async;
+    int[] btnSpriteIds;
 
     void OnEnable()
     {
+        if (btnSpriteIds == null)
+        {
+            btnSpriteIds = new int[BtnSprite.Length];
+            for (int i = 0; i < BtnSprite.Length; ++i) btnSpriteIds[i] = BtnSprite[i].spriteId;
+        }
+
         if (0 < DataSave.inst.XmasOneAdayTimer)
         {
             switch (MonoSingleton<DataSave>.inst.LanguageData)
@@ -39,6 +46,11 @@ public class RoulletBtn : MonoBehaviour
                 case "kor": SpinSprite.spriteId = SpinSprite.GetSpriteIdByName("spin-kor"); break;
                 case "jpn": SpinSprite.spriteId = SpinSprite.GetSpriteIdByName("spin-jpn"); break;
                 case "eng": SpinSprite.spriteId = SpinSprite.GetSpriteIdByName("spin-eng"); break;
+            }
+
+            for (int i = 0; i < BtnSprite.Length; ++i)
+            {
+                BtnSprite[i].spriteId = btnSpriteIds[i];
             }
         }
     }
