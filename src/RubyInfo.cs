@@ -281,7 +281,7 @@ public class RubyInfo : MonoSingleton<RubyInfo> {
 					RubySprite[1].transform.localPosition = new Vector3(RubySprite[1].transform.localPosition.x , 0, 0);
 				}
 
-				for(int i = CurrentRuby.ToString().Length + 1; i < RubySprite.Length; i++) {
+				for(int i = CurrentRuby.ToString().Length; i < RubySprite.Length; i++) {
 					RubySprite[i].gameObject.SetActive(false);
 				}
 
