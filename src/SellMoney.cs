@@ -14,6 +14,14 @@ public class SellMoney : MonoBehaviour
 	private void OnEnable()
 	{
 		GetMoney = MonoSingleton<DataSave>.inst.SelectMoney;
+		if (GetMoney >= 10)
+		{
+			Money[1].gameObject.SetActive(true);
+		}
+		if (GetMoney >= 100)
+		{
+			Money[2].gameObject.SetActive(true);
+		}
 		Money[0].spriteId = Money[0].GetSpriteIdByName(GetMoney % 10 + "y");
 		Money[1].spriteId = Money[1].GetSpriteIdByName(GetMoney / 10 % 10 + "y");
 		Money[2].spriteId = Money[2].GetSpriteIdByName(GetMoney / 100 % 10 + "y");
@@ -59,6 +67,10 @@ public class SellMoney : MonoBehaviour
 				GetMoney = 0;
 			}
 			yield return new WaitForSeconds(0.05f);
+			if (GetMoney.ToString().Length < 6)
+			{
+				Money[5].gameObject.SetActive(false);
+			}
 			if (GetMoney.ToString().Length < 5)
 			{
 				Money[4].gameObject.SetActive(false);
