@@ -365,6 +365,7 @@ public class ShopScript : MonoBehaviour
                     continue;
                 }
 
+                cProductIcon.GetComponent<tk2dUIItem>().OnClickUIItem -= ItemProductClicked;
                 cProductIcon.GetComponent<tk2dUIItem>().OnClickUIItem += ItemProductClicked;
                 cProductIcon.Find("Icon/ItemCOUNT").GetComponent<tk2dTextMesh>().text = cItemList[j].iCount_.ToString();
                 cProductIcon.Find("Ruby/Number").GetComponent<tk2dTextMesh>().text = cItemList[j].iPrice_.ToString();
