@@ -124,6 +124,8 @@ public class SpecialRouletteManager : MonoSingleton<SpecialRouletteManager>
 
     public void BtnX()
     {
+        if (spin == true)
+            return;
         StartCoroutine("GoStore");
     }
 
