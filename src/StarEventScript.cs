@@ -512,8 +512,6 @@ public class StarEventScript : MonoBehaviour
 	
 	void PopupOkButtonClicked()
 	{
-	    MonoSingleton<DataSave>.inst.ClickaudioPlay();
-	    
 	    CloseLotteryPopup();
 	}
 	
@@ -534,6 +532,8 @@ public class StarEventScript : MonoBehaviour
 	IEnumerator ProcessApplyEvent()
 	{
 	    Waiting.inst.Enable();
+	    
+	    yield return null;
 	    
 	    string sResult = string.Empty;
 	    string sErr = string.Empty;
