@@ -145,6 +145,7 @@ public class StoreSellingBoard : MonoBehaviour
 
     private void OnDisable()
     {
+        CancelInvoke("GoldMove");
         LeanTween.cancel(GoldObject);
         GoldObject.transform.localPosition = GoldObject.transform.localPosition.sY(0f);
         MonoSingleton<AdmobManager>.inst.BannerClose();

@@ -31,6 +31,7 @@ namespace UnityEngine
 		{
 			Engine.invokes.Add(new Engine.Invoker { owner = this, name = methodName, at = Engine.time + time, rate = repeatRate });
 		}
+		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.name == methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
