@@ -90,9 +90,13 @@ public class SuccessEventManager : MonoBehaviour
 			SelectNum = 3;
 			CollectionData = Resources.Load("bgObject", typeof(tk2dSpriteCollectionData)) as tk2dSpriteCollectionData;
 		}
-		else
+		else if (KitchenObject < 13 || FoodObject < 23 || DollObject < 26)
 		{
 			CollectionSetting();
+		}
+		else
+		{
+			SelectNum = -1;
 		}
 	}
 
