@@ -109,7 +109,7 @@ public class TimeGameRank : MonoBehaviour
             }
             else
             {
-                if ( MonoSingleton<TimeGameManager>.inst.EndPopUp.activeSelf == true )
+                if ( MonoSingleton<TimeGameManager>.inst.EndPopUp.activeSelf == true && i == RankObject.Length - 1 )
                 {
                     // 전체 랭크에서 하나도 안들어갔다면 탈락 사운드
                     MonoSingleton<TimeGameManager>.inst.audio.clip = MonoSingleton<TimeGameManager>.inst.EndingAudio;
