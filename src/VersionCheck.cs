@@ -171,7 +171,7 @@ public class VersionCheck : MonoBehaviour {
                 return false;
             }
         }
-        return true;
+        return result && body.Length > 10;
     }
 
     static string StripTags(string src)
