@@ -71,7 +71,9 @@ public class Waiting : MonoSingleton<Waiting>
 			var cScaleUp = LeanTween.scale(cDotList_[iIndex_], new Vector3(1.2f, 1.2f, 1.0f), 0.1f);
 			cScaleUp.setEase(LeanTweenType.easeInOutQuint);
 			cScaleUp.setUseEstimatedTime(true);	// Game Timer stopped...
-			yield return new WaitForSeconds(0.1f);
+			float fWaitEnd = Time.realtimeSinceStartup + 0.1f;
+			while (Time.realtimeSinceStartup < fWaitEnd)
+				yield return null;
 
 			// Scale Down
 			var cScaleDown = LeanTween.scale(cDotList_[iIndex_++], Vector3.zero, 0.6f);
