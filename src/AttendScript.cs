@@ -256,7 +256,7 @@ public class AttendScript : MonoBehaviour
       try
       {
         var jsonDict = (System.Collections.Hashtable)BraroRa.JSON.JsonDecode(data);
-        DateTime _utcTime = DateTime.ParseExact(jsonDict["UTC"].ToString(), "yyMMddHHmmss", System.Globalization.CultureInfo.CurrentCulture);
+        DateTime _utcTime = DateTime.ParseExact(jsonDict["UTC"].ToString(), "yyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
         cUTCTIME = _utcTime;
 
         if (_utcTime.CompareTo(MonoSingleton<DataSave>.inst.tDailyAttendExpire_) < 0 &&

@@ -1552,7 +1552,7 @@ public class DataSave : MonoSingleton<DataSave>
                 return;
             }
 
-            MonoSingleton<DataSave>.inst.InitializeTime(System.DateTime.ParseExact(ApiResult["UTC"].ToString(), "yyMMddHHmmss", System.Globalization.CultureInfo.CurrentCulture));
+            MonoSingleton<DataSave>.inst.InitializeTime(System.DateTime.ParseExact(ApiResult["UTC"].ToString(), "yyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         MonoSingleton<Waiting>.inst.Disable();

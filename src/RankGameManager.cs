@@ -634,7 +634,7 @@ public class RankGameManager : MonoBehaviour
                     return;
                 }
 
-                MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.CurrentCulture));
+                MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.InvariantCulture));
                 iCurDayCode_ = BraroRa.Time.GetDayCode(MonoSingleton<DataSave>.inst.GetCurUTCTime());
             }
             else
@@ -676,7 +676,7 @@ public class RankGameManager : MonoBehaviour
                     return;
                 }
 
-                MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.CurrentCulture));
+                MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.InvariantCulture));
             }
             else
             {
@@ -791,7 +791,7 @@ public class RankGameManager : MonoBehaviour
                 int iRewardReceived = Convert.ToInt32(cResponseJson["rewardreceived"].ToString());
                 SetRewardReceived(iDayCode, iRewardReceived);
 
-                MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.CurrentCulture));
+                MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.InvariantCulture));
 
                 MonoSingleton<DataSave>.inst.iGPoint_ = cResponseJson["GPoint"] != null ? Convert.ToInt32(cResponseJson["GPoint"].ToString()) : 0;
             }
@@ -1514,7 +1514,7 @@ public class RankGameManager : MonoBehaviour
 
             ParseRankerInfo(iDayCode, ref cResponseJson);
 
-            MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.CurrentCulture));
+            MonoSingleton<DataSave>.inst.InitializeTime(DateTime.ParseExact(cResponseJson["UTC"].ToString(), "yyMMddHHmmss", CultureInfo.InvariantCulture));
         }
         else
         {

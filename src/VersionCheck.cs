@@ -156,10 +156,10 @@ public class VersionCheck : MonoBehaviour {
                 }
 
                 // UTC
-                BraroRa.Time.cUTCTime_ = DateTime.ParseExact (output ["UTC"].ToString (), "yyMMddHHmmss", System.Globalization.CultureInfo.CurrentCulture);
+                BraroRa.Time.cUTCTime_ = DateTime.ParseExact (output ["UTC"].ToString (), "yyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
                 BraroRa.Time.cInitialTime_ = DateTime.Now;
 
-                MonoSingleton<DataSave>.inst.InitializeTime (DateTime.ParseExact (output ["UTC"].ToString (), "yyMMddHHmmss", System.Globalization.CultureInfo.CurrentCulture));
+                MonoSingleton<DataSave>.inst.InitializeTime (DateTime.ParseExact (output ["UTC"].ToString (), "yyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture));
 
                 // Ad rate
                 int adRate_ = output["AdRate"] != null ? Convert.ToInt32(output["AdRate"].ToString()) : 0;
