@@ -144,6 +144,8 @@ public class BounsRouletteManager : MonoSingleton<BounsRouletteManager>
 
 	public void BtnX()
 	{
+		if (spin == true)
+			return;
 		StartCoroutine("GoStore");
 	}
 

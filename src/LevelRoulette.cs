@@ -238,6 +238,8 @@ public class LevelRoulette : MonoSingleton<LevelRoulette>
 
     public void BtnX()
     {
+        if (spin)
+            return;
         StartCoroutine("GoStore");
     }
 

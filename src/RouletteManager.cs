@@ -121,6 +121,8 @@ public class RouletteManager : MonoSingleton<RouletteManager>
 
     public void BtnX()
     {
+        if (spin == true)
+            return;
         StartCoroutine("GoStore");
     }
 
