@@ -194,6 +194,7 @@ namespace Game.Tests
 				save.GainMoney(20000);
 				save.BuyCloth = 15000;
 				PlayOut(world);
+				Vector3 failBoardScale = Host.Find("GameManager1/FailBoard").transform.localScale;
 				world.Run("send GameManager1.Btn_5Move");
 				Assert.True(Shown("GameManager1/ContinuePopup/MainObject"));
 				world.Run("send GameManager1.ContinuePopupOkClicked", "wait 1");
@@ -207,6 +208,7 @@ namespace Game.Tests
 				PlayOut(world);
 				Assert.Equal(35, Board.moves);
 				Assert.True(Shown("GameManager1/FailBoard"));
+				Assert.Equal(failBoardScale, Host.Find("GameManager1/FailBoard").transform.localScale);
 				world.Run("send GameManager1.BtnRe FailBoard", "wait 3");
 				Assert.Equal(5000, save.MoneyNum());
 				Assert.Equal("GameScene2", Application.loadedLevelName);

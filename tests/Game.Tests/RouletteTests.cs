@@ -86,8 +86,13 @@ namespace Game.Tests
 			using (World world = new World())
 			{
 				world.Start("SpecialRoulette");
-				MonoSingleton<DataSave>.inst.RouletteCount = 3;
-				for (int i = 0; i < 3; i++)
+				DataSave save = MonoSingleton<DataSave>.inst;
+				save.RouletteCount = 3;
+				int paid = save.MoneyNum() + save.RubyNum();
+				world.Run("send SpecialRouletteManager.RouletteStart", "wait 1", "send SpecialRouletteManager.BtnX", "wait 6");
+				Assert.Equal("SpecialRoulette", Application.loadedLevelName);
+				Assert.NotEqual(paid, save.MoneyNum() + save.RubyNum());
+				for (int i = 0; i < 2; i++)
 					Spin(world, "SpecialRouletteManager.RouletteStart", "SpecialRouletteManager/RoulletteObject", SpecialPrizes);
 				world.Run("wait 2");
 				Assert.Equal("Store", Application.loadedLevelName);
