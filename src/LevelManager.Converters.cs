@@ -13,6 +13,9 @@ using System.Collections.Generic;
 
 public partial class LevelManager : MonoSingleton<LevelManager> {
 
+    // 타일 글자 -> 번호 표. LevelObjectCoverter 가 처음 쓸 때 만듦
+    private static Dictionary<string, int> cTileCaseMap;
+
     public  void LevelValidityTester()
     {
         int iOriginLevelNum = LevelNum;
@@ -181,10 +184,10 @@ public partial class LevelManager : MonoSingleton<LevelManager> {
 
             for (int j = 0; j < sLevelObject.Length; ++j)
             {
-                // sj maps each tile character to a case number and is built on first use only.
-                if (sj == null)
+                // cTileCaseMap maps each tile character to a case number and is built on first use only.
+                if (cTileCaseMap == null)
                 {
-                    sj = new Dictionary<string, int>(9)
+                    cTileCaseMap = new Dictionary<string, int>(9)
                     {
                         {"." , 0},
                         {"B" , 1},
@@ -203,8 +206,8 @@ public partial class LevelManager : MonoSingleton<LevelManager> {
                 int iObjectIndex = sLevelObjectList.Length - i - 1;
 
                 int iConvData;
-                // A character not in sj is logged and skipped, so it adds no entry.
-                if (!sj.TryGetValue(sLevelObject.Substring(j, 1), out iConvData))
+                // A character not in cTileCaseMap is logged and skipped, so it adds no entry.
+                if (!cTileCaseMap.TryGetValue(sLevelObject.Substring(j, 1), out iConvData))
                 {
                     GalsafenDebug.Log("! Invalid Object Tile: [" + sLevelObject + "]");
                     continue;
