@@ -91,7 +91,7 @@ public class BoxGame : MonoBehaviour
     {
       StopCoroutine("FontTimer");
     }
-    else
+    else if (reset)
     {
       StartCoroutine("FontTimer", DataSave.inst.BoxGameTimer);
     }

@@ -46,7 +46,7 @@ public class StoreTime : MonoBehaviour
         {
             StopCoroutine("FontTimer");
         }
-        else
+        else if (reset)
         {
             StartCoroutine("FontTimer", (MonoSingleton<DataSave>.inst.ShopInfo[int.Parse(base.transform.parent.name)].ShopTime));
         }

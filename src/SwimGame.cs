@@ -112,7 +112,7 @@ public class SwimGame: MonoBehaviour
         {            
             StopCoroutine("FontTimer");            
         }
-        else
+        else if (reset == true)
         {
             StartCoroutine("FontTimer", MonoSingleton<DataSave>.inst.SwimTimer);
 
