@@ -12,7 +12,7 @@ public class ADVIEWITEM : MonoBehaviour
 
 	private void OnEnable()
 	{
-		if ((UnityEngine.Object)base.transform.FindChild("MainBoard") != (UnityEngine.Object)null)
+		if (base.transform.FindChild("MainBoard") != null)
 		{
 			MainBoard = base.transform.FindChild("MainBoard").GetComponent<tk2dUIItem>();
 			MainBoard.OnClick += new Action(PlayAds);
@@ -22,7 +22,7 @@ public class ADVIEWITEM : MonoBehaviour
 
 	private void OnDisable()
 	{
-		if ((UnityEngine.Object)MainBoard != (UnityEngine.Object)null)
+		if (MainBoard != null)
 		{
 			if (MainBoard.gameObject.activeSelf && !Star.activeSelf)
 			{

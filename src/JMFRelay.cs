@@ -477,7 +477,7 @@ public static class JMFRelay {
                     // visual.
                     int[] iArr = {x, y};
                     gm.pieceTypes[1].performPower(iArr);
-                    Object.Instantiate((Object)Resources.Load("HorizontalScissor"), gm.board[x, y].position.pZ(-15), Quaternion.identity);
+                    Object.Instantiate(Resources.Load("HorizontalScissor"), gm.board[x, y].position.pZ(-15), Quaternion.identity);
                     wc.Choice.renderer.enabled = false;
                     MonoSingleton<CurrentITEM>.inst.ItemBG.SetActive(false);
                     MonoSingleton<CurrentITEM>.inst.transform.position = MonoSingleton<CurrentITEM>.inst.transform.position.sZ(50);
@@ -518,7 +518,7 @@ public static class JMFRelay {
                     // Works like booster 3 but uses pieceTypes[2] and the VerticalScissor prefab.
                     int[] jArr = {x, y};
                     gm.pieceTypes[2].performPower(jArr);
-                    Object.Instantiate((Object)Resources.Load("VerticalScissor"), gm.board[x, y].position.pZ(-15), Quaternion.identity);
+                    Object.Instantiate(Resources.Load("VerticalScissor"), gm.board[x, y].position.pZ(-15), Quaternion.identity);
                     wc.Choice.renderer.enabled = false;
                     MonoSingleton<CurrentITEM>.inst.ItemBG.SetActive(false);
                     MonoSingleton<CurrentITEM>.inst.transform.position = MonoSingleton<CurrentITEM>.inst.transform.position.sZ(50);

@@ -129,11 +129,11 @@ public class ShopBoardManager : MonoBehaviour
 			UnityEngine.Object.Instantiate(Dust, FixObject.transform.position, Quaternion.identity);
 			yield return new WaitForSeconds(0.3f);
 			FixObject.SetActive(false);
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(5f, -10f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(1f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(5f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(1f, -10f), Quaternion.identity);
 			yield return new WaitForSeconds(0.3f);
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(4f, -10f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(2f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(4f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(2f, -10f), Quaternion.identity);
 			FixAudioPlay();
 			if (!DataSave.inst.b_SBGX)
 			{
@@ -205,8 +205,8 @@ public class ShopBoardManager : MonoBehaviour
 				audio.PlayOneShot(upgradeAudio);
 				audio.PlayOneShot(rankAudio);
 			}
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(5f, -10f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(1f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(5f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(1f, -10f), Quaternion.identity);
 			NextShop.spriteId = NextShop.GetSpriteIdByName("b005");
 			yield return new WaitForSeconds(0.3f);
 			break;
@@ -253,8 +253,8 @@ public class ShopBoardManager : MonoBehaviour
 				audio.PlayOneShot(upgradeAudio);
 				audio.PlayOneShot(rankAudio);
 			}
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(5f, -10f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(1f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(5f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(1f, -10f), Quaternion.identity);
 			NextShop.spriteId = NextShop.GetSpriteIdByName("b005");
 			yield return new WaitForSeconds(0.3f);
 			break;
@@ -282,8 +282,8 @@ public class ShopBoardManager : MonoBehaviour
 				audio.PlayOneShot(rankAudio);
 				audio.PlayOneShot(upgradeAudio);
 			}
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(2f, -10f), Quaternion.identity);
-			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), ((Component)NextShop).transform.position.pYZ(-2f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(2f, -10f), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("runwayParticle"), NextShop.transform.position.pYZ(-2f, -10f), Quaternion.identity);
 			NextShop.spriteId = NextShop.GetSpriteIdByName("b005");
 			yield return new WaitForSeconds(0.3f);
 			break;
