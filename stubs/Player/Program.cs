@@ -13,7 +13,7 @@ namespace Player
 			if (Array.IndexOf(args, "--no-server") < 0 && Environment.GetEnvironmentVariable("GAME_SERVER") == null)
 			{
 				server = new GameServer.Server(Environment.GetEnvironmentVariable("GAME_SERVER_DATA") ?? Path.Combine(Directory.GetCurrentDirectory(), "serverdata"),
-					int.Parse(Environment.GetEnvironmentVariable("GAME_SERVER_PORT") ?? "8765"));
+					int.Parse(Environment.GetEnvironmentVariable("GAME_SERVER_PORT") ?? BraroRa.Utils.DefaultServerPort.ToString()));
 				server.Start();
 				Console.WriteLine("[server] listening on 127.0.0.1:" + server.Port);
 			}
