@@ -157,7 +157,6 @@ public class MoreApps : MonoBehaviour
         }
 
         {
-            cInfo.bTouched_ = true;
             if (AppJumpManager.isInstalledApplication(cInfo.sPackageID_))
             {
                 IgaworksUnityPluginAOS.Adbrix.buy(cInfo.sIgaWorksPlayCode_);
@@ -165,6 +164,7 @@ public class MoreApps : MonoBehaviour
             }
             else
             {
+                cInfo.bTouched_ = true;
                 Application.OpenURL(cInfo.sURL_);
             }
         }
@@ -230,7 +230,7 @@ public class MoreApps : MonoBehaviour
             closeGames[i].transform.localPosition = new Vector3(0, 6.3f - (iCurrent++) * 15.1f, -1);
         }
 
-        transform.FindChild("ScrollArea").GetComponent<tk2dUIScrollableArea>().ContentLength = iCurrent * 13.5f;
+        transform.FindChild("ScrollArea").GetComponent<tk2dUIScrollableArea>().ContentLength = iCurrent * 15.1f;
     }
 
     void Project1Install()

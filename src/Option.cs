@@ -41,9 +41,8 @@ public class Option : MonoSingleton<Option>
 		{
 			SysFontText sysFont = INITText.transform.FindChild("Text").GetComponent<SysFontText>();
 			sysFont.Text = BraroRa.Lang.Get("INITIALIZE");
+			INITText.transform.localPosition = new Vector3(0,-26,0);
 		}
-
-		INITText.transform.localPosition = new Vector3(0,-26,0);
         	//임시 처리 끝
 
 		if(Application.loadedLevelName == "GameScene" || Application.loadedLevelName == "GameScene2")

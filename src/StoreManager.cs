@@ -806,7 +806,7 @@ public class StoreManager : MonoSingleton<StoreManager>
 	private void CouponButtonClicked()
 	{
 		BtnaudioPlay();
-		MoreApps.SetActive(true);
+		CouponPopup.GetComponent<CouponScript>().Open();
 	}
 
 	public void SwimmingGame()

@@ -264,6 +264,9 @@ namespace Game.Tests
 				world.Run("click StoreManager/CouponPopup/FailMode/OkButton", "wait 1");
 				Assert.Equal(10, save.RubyNum());
 				Assert.Equal(Vector3.zero, Host.Find("StoreManager/CouponPopup").transform.localScale);
+				world.Run("send StoreManager.CouponButtonClicked", "wait 1");
+				Assert.Equal(Vector3.one, Host.Find("StoreManager/CouponPopup").transform.localScale);
+				Assert.False(Host.Find("StoreManager/MoreApps").activeSelf);
 			}
 		}
 

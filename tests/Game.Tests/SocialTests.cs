@@ -105,6 +105,13 @@ namespace Game.Tests
 				Assert.False(Host.Find("StoreManager/MoreApps/ScrollArea/Contents/Free_Dungeon999/Ruby").activeSelf);
 				world.Run("pause", "resume");
 				Assert.Equal(rubies + 10, save.RubyNum());
+
+				Transform contents = Host.Find("StoreManager/MoreApps/ScrollArea/Contents").transform;
+				Assert.Equal(contents.childCount * 15.1f, Host.Find("StoreManager/MoreApps/ScrollArea").GetComponent<tk2dUIScrollableArea>().ContentLength, 3);
+				System.IO.File.AppendAllText(System.IO.Path.Combine(world.Data, "installed_apps"), "com.linktown.demonghunter\n");
+				world.Run("click StoreManager/MoreApps/ScrollArea/Contents/Free_Demong/TapToPlay", "pause", "resume");
+				Assert.Equal(rubies + 10, save.RubyNum());
+				Assert.Equal(0, PlayerPrefs.GetInt("Free_Demong"));
 			}
 		}
 
