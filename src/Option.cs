@@ -98,11 +98,11 @@ public class Option : MonoSingleton<Option>
 			OptionBtn.transform.localPosition = OptionBtn.transform.localPosition.sZ (-2f);
 
 			//임시 처리
-			if (Application.loadedLevelName == "GameScene" || Application.loadedLevelName == "GameScene2")
+			if (INITText != null && (Application.loadedLevelName == "GameScene" || Application.loadedLevelName == "GameScene2"))
 			{
 				INITText.SetActive(false);
 			}
-			else
+			else if (INITText != null)
 			{
 				INITText.SetActive(true);
 			}
@@ -191,7 +191,7 @@ public class Option : MonoSingleton<Option>
 			OptionBtn.transform.localPosition = OptionBtn.transform.localPosition.sZ (40f);
 			Black.SetActive (false);
 			SubOptionClose();
-			INITText.SetActive(false);
+			if (INITText != null) INITText.SetActive(false);
 			pause.SetActive(false);
 		}
 	}
@@ -240,7 +240,7 @@ public class Option : MonoSingleton<Option>
 		Time.timeScale = 1f;
 		OptionBtn.transform.localPosition = OptionBtn.transform.localPosition.sZ (40f);
 		Black.SetActive (false);
-		INITText.SetActive(false);
+		if (INITText != null) INITText.SetActive(false);
 		SubOptionClose();
 		pause.SetActive(false);
 	}
@@ -371,7 +371,7 @@ public class Option : MonoSingleton<Option>
 	public void Btn_Back()
 	{
         MonoSingleton<AdmobManager>.inst.BannerClose();
-        INITText.SetActive(false);
+        if (INITText != null) INITText.SetActive(false);
         backKey = true;
         if (Application.loadedLevelName != "Store")
         {
